@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using Quarezo.Integracoes.Pessoas;
+
+namespace Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura
+{
+    /// <summary>
+    /// Process-wide shared list; every caller sees the same mutable instance.
+    /// </summary>
+    public static class NotasEntradas
+    {
+        public static List<NotaEntrada> Registros = new List<NotaEntrada>();
+    }
+}

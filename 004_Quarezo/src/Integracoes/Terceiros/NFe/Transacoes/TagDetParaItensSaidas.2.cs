@@ -1,0 +1,17 @@
+using System;
+using Quarezo.DataBase;
+using Quarezo.Sped;
+using Quarezo.NFe;
+
+namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
+{
+    public static partial class TagDetParaItensSaidas
+    {
+        /// <summary>
+        /// Null becomes "0"; a non-null value must be a string or the cast throws at runtime.
+        /// </summary>
+        private static string TocarPontoDecimalParaVirgula(dynamic texto) =>
+            (texto == null ? new string('0', 1) : (string)texto).Replace('.', ',');
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
+{
+    public static partial class TagEmiParaFornecedores
+    {
+    }
+}
