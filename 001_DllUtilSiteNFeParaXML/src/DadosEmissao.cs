@@ -1,9 +1,9 @@
-using DllUtil.SiteNFeParaXML.Rotinas;
+using Quarezo.Recursos.Web.NEe.Rotinas;
 using System;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
-namespace DllUtil.SiteNFeParaXML
+namespace Quarezo.Recursos.Web.NEe.Classes
 {
     /// <summary>
     /// Holds the issuance details parsed from the invoice page; every value stays "" unless its

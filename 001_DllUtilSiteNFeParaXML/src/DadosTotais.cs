@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
-using DllUtil.SiteNFeParaXML.Rotinas;
+using Quarezo.Recursos.Web.NEe.Rotinas;
 
-namespace DllUtil.SiteNFeParaXML
+namespace Quarezo.Recursos.Web.NEe.Classes
 {
     /// <summary>
     /// Every value stays as text from the page, and any field not found keeps the empty string.

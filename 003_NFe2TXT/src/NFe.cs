@@ -80,7 +80,7 @@ namespace NFe2TXT
                         // after the version. For example, versao "2.00" with the program in C:\App
                         // gives C:\App\schema\2.00\nfe_v2.00.xsd. Adding support for a new version
                         // means adding that folder and file.
-                        _schema = string.Format(@"{0}\schema\{1}\nfe_v{1}.xsd", Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), versao);
+                        _schema = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "schema", versao, string.Format("nfe_v{0}.xsd", versao));
                     }
                 }
             }

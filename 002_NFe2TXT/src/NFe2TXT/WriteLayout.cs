@@ -5,13 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
-using NetUtilsDll;
-using NetUtilsDll.DB;
-using NetUtilsDll.Coms;
-using NetUtilsDll.Cti;
-using NetUtilsDll.GA;
-using NetUtilsDll.GT;
-using NetUtilsDll.NF;
 
 namespace NFe2TXT
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Xml;
-using Quarezo.Geral;
 using System.Data.Odbc;
 using Quarezo.Integracoes.Terceiros.eSocial;
 

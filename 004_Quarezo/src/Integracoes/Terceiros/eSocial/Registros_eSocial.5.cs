@@ -10,9 +10,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using System.Data.Sql;
 using System.Security.Authentication;
 using Quarezo;
-using MySql.Data.MySqlClient;
-using MySqlX;
-using Ionic.Zip;
 using System.Data.SqlTypes;
 
 namespace Quarezo.Integracoes.Terceiros.eSocial

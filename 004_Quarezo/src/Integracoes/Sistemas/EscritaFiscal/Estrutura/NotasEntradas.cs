@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Quarezo.Integracoes.Pessoas;
 
 namespace Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Quarezo.Componentes;
-using Quarezo.Conexoes;
 
 namespace Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura
 {

@@ -1,7 +1,5 @@
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Quarezo.Componentes;
-using Quarezo.Conexoes;
 
 namespace Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura
 {

@@ -2,7 +2,6 @@ using Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura;
 using System.IO;
 using System.Linq;
 using System.Text;
-using Quarezo.Conexoes;
 
 namespace Quarezo.Integracoes.Sistemas.EscritaFiscal.LayoutTXT
 {

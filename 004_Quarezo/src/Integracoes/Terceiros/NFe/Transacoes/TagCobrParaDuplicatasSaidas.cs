@@ -3,24 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using MySql.Data.MySqlClient;
 
 // PLATAFORMA :
-using Quarezo.Controles.QuarezoGridView;
-using Quarezo.Utilitarios.ModuloPrincipal;
-using Quarezo.Utilitarios.Mensagens;
-using Quarezo.Utilitarios.Fontes.CaseResolution.ComumTela;
-using Quarezo.Utilitarios.Fontes.CaseResolution.AssembliesInfo;
-using Quarezo.Utilitarios.Fontes.Desenvolvimento;
-using Quarezo.Utilitarios.Fontes.CaseResolution.XML;
-using Quarezo.Utilitarios.ModuloConexao;
-using Quarezo.Integracoes.Terceiros.NFe.Estrutura;
 
 // SEFAZ :
 using Quarezo.Integracoes.Terceiros.NFe.Transacoes;
-using Quarezo.Sped.Nfe.Emissor;
-using Quarezo.Sped.Nfe.TiposBasicos;
-using Quarezo.Sped.Nfe.Schema_v3_10;
 using Newtonsoft.Json.Linq;
 
 using Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura;

@@ -1,5 +1,4 @@
 using System;
-using Quarezo.Integracoes.Terceiros.NFe.Transacoes.Entradas;
 
 namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 {

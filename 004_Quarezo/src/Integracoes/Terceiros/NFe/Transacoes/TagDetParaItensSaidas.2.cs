@@ -1,7 +1,4 @@
 using System;
-using Quarezo.DataBase;
-using Quarezo.Sped;
-using Quarezo.NFe;
 
 namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 {

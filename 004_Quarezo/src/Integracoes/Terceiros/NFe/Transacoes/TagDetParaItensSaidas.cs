@@ -1,8 +1,4 @@
 using System;
-using Quarezo.Nucleo.Funcoes;
-using Quarezo.Nucleo.VO.Descritores;
-using Quarezo.Integracoes.Sistemas.EscritaFiscal.Transacoes;
-using Quarezo.Nucleo.Tipos;
 
 namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 {

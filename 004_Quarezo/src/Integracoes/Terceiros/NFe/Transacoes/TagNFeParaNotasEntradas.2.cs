@@ -1,12 +1,9 @@
 using System;
 using System.Xml.XPath;
 
-using Quarezo.Classes;
 using System.Windows.Forms;
 
-using Quarezo.Integracoes.Sistemas.EscritaFiscal.Classes;
 using Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura;
-using Quarezo.Integracoes.Terceiros.Tags.Estruturas;
 
 namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 {

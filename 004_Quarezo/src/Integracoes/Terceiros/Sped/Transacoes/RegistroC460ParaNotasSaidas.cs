@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura;
 using Quarezo.Integracoes.Terceiros.Sped.Estrutura.Vs106;
-using Quarezo.Sped;
 using System.Windows.Forms;
 
 namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Quarezo.Integracoes.Terceiros.Sped.Estrutura.Vs106;
 using Quarezo.Integracoes.Terceiros.Sped.Estrutura;
 using Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura;
-using Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura.Processos;
 
 namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
 {

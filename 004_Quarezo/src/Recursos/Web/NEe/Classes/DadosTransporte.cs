@@ -1,6 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using Quarezo.Recursos.Web.NEe.Constantes;
 using Quarezo.Recursos.Web.NEe.Rotinas;
 using System.Windows.Forms;
 
