@@ -32,4 +32,38 @@ namespace Quarezo.Testes
             try { Directory.Delete(Caminho, true); } catch (IOException) { }
         }
     }
+
+    /// <summary>
+    /// Inicia o stand-in web (stubs/WebStandIn) com captcha fixo e aponta o proxy deste processo
+    /// e dos filhos para ele.
+    /// </summary>
+    public sealed class ServidorWeb : IDisposable
+    {
+        public const string CaptchaFixo = "ABC123";
+        private readonly Process _processo;
+
+        public ServidorWeb()
+        {
+            var ouvinte = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            ouvinte.Start();
+            var porta = ((System.Net.IPEndPoint)ouvinte.LocalEndpoint).Port;
+            ouvinte.Stop();
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebStandIn.exe");
+            _processo = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + porta + " " + CaptchaFixo)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            _processo.StandardOutput.ReadLine();
+            var proxy = "http://127.0.0.1:" + porta;
+            Environment.SetEnvironmentVariable("http_proxy", proxy);
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy(proxy);
+        }
+
+        public void Dispose()
+        {
+            try { _processo.Kill(); } catch (InvalidOperationException) { }
+            _processo.Dispose();
+        }
+    }
 }
