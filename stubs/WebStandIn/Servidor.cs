@@ -164,6 +164,8 @@ namespace WebStandIn
         /// <summary>Uma linha por area: host -> tratador.</summary>
         private static void RegistrarHosts()
         {
+            Hosts["maps.googleapis.com"] = Google.Atender;
+            Hosts["cotacao.republicavirtual.com.br"] = Cotacao.Atender;
         }
     }
 }

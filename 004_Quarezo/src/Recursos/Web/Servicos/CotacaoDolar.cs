@@ -25,13 +25,13 @@ namespace Quarezo.Recursos.Web.Servicos
                 foreach (XElement D in xml.XPathSelectElements("//webservicecotacao"))
                 {
                     resultado = D.Element("dolar_comercial_compra").Value.PadLeft(10, ' ');
-                    resultado = resultado.Trim() + D.Element("dolar_comercial_venda").Value.PadLeft(10, ' ');
-                    resultado = resultado.Trim() + D.Element("dolar_paralelo_compra").Value.PadLeft(10, ' ');
-                    resultado = resultado.Trim() + D.Element("dolar_paralelo_venda").Value.PadLeft(10, ' ');
-                    resultado = resultado.Trim() + D.Element("euro_dolar_compra").Value.PadLeft(10, ' ');
-                    resultado = resultado.Trim() + D.Element("euro_dolar_venda").Value.PadLeft(10, ' ');
-                    resultado = resultado.Trim() + D.Element("euro_real_compra").Value.PadLeft(10, ' ');
-                    resultado = resultado.Trim() + D.Element("euro_real_venda").Value.PadLeft(10, ' ');
+                    resultado = resultado + D.Element("dolar_comercial_venda").Value.PadLeft(10, ' ');
+                    resultado = resultado + D.Element("dolar_paralelo_compra").Value.PadLeft(10, ' ');
+                    resultado = resultado + D.Element("dolar_paralelo_venda").Value.PadLeft(10, ' ');
+                    resultado = resultado + D.Element("euro_dolar_compra").Value.PadLeft(10, ' ');
+                    resultado = resultado + D.Element("euro_dolar_venda").Value.PadLeft(10, ' ');
+                    resultado = resultado + D.Element("euro_real_compra").Value.PadLeft(10, ' ');
+                    resultado = resultado + D.Element("euro_real_venda").Value.PadLeft(10, ' ');
                 }
 
                 return resultado;
