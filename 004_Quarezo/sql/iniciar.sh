@@ -8,11 +8,15 @@ cd "$(dirname "$0")"
 # Os comandos usam Clientes e clientes: nomes de tabela sem diferenca de maiusculas, antes do primeiro uso da pasta de dados
 conf=/etc/mysql/mariadb.conf.d/99-quarezo.cnf
 [ -f "$conf" ] || { mkdir -p "$(dirname "$conf")"; printf '[mysqld]\nlower_case_table_names = 1\n' > "$conf"; }
-if ! command -v mariadbd >/dev/null; then
+if ! dpkg -s mariadb-server >/dev/null 2>&1; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mariadb-server >/dev/null
 fi
-mariadb-admin ping >/dev/null 2>&1 || service mariadb start >/dev/null
+if mariadb-admin ping >/dev/null 2>&1; then
+    [ "$(mariadb -N -e 'SELECT @@lower_case_table_names')" = 1 ] || service mariadb restart >/dev/null
+else
+    service mariadb start >/dev/null
+fi
 
 eval "$(grep -E '^(banco|usuario|senha)=' ../../stubs/WebStandIn/dados/site/banco.txt)"
 mariadb -e "CREATE DATABASE IF NOT EXISTS $banco;
