@@ -66,24 +66,27 @@ namespace Quarezo.Testes
         }
 
         /// <summary>
-        /// Fecha, a partir do teste, as janelas modais que o codigo abre e que a condicao escolhe
-        /// (as caixas de mensagem, se nada for dito), chamando antes o leitor com cada uma.
+        /// Fecha, a partir do teste, as caixas de mensagem (contando-as) e, quando ha leitor, a
+        /// janela de situacao do cliente, entregando-a antes ao leitor.
         /// </summary>
         private sealed class FecharJanelas : IDisposable
         {
             private readonly Timer _relogio = new Timer { Interval = 200 };
-            public int Fechadas;
+            public int Mensagens;
 
-            public FecharJanelas(Func<Form, bool> condicao = null, Action<Form> leitor = null)
+            public FecharJanelas(Action<SituacaoClientes> leitor = null)
             {
-                condicao = condicao ?? (f => f.GetType().Name.Contains("MessageBox"));
                 _relogio.Tick += (s, e) =>
                 {
-                    foreach (var janela in Application.OpenForms.Cast<Form>().Where(f => f.Visible && condicao(f)).ToList())
+                    foreach (var janela in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                     {
-                        leitor?.Invoke(janela);
+                        if (janela.GetType().Name.Contains("MessageBox"))
+                            Mensagens++;
+                        else if (leitor != null && janela is SituacaoClientes)
+                            leitor((SituacaoClientes)janela);
+                        else
+                            continue;
                         janela.Close();
-                        Fechadas++;
                     }
                 };
                 _relogio.Start();
@@ -133,7 +136,7 @@ namespace Quarezo.Testes
                 PrepararCliente(813, true);
 
                 Assert.Equal("Erro", new Informacoes().Obter("Senha", "813", "123.456.789-09", Ano.ToString(), "4"));
-                Assert.Equal(1, janelas.Fechadas);
+                Assert.Equal(1, janelas.Mensagens);
             }
         }
 
@@ -144,15 +147,14 @@ namespace Quarezo.Testes
             {
                 PrepararCliente(814, true);
                 var textos = new Dictionary<string, string>();
-                Func<Form, bool> situacao = f => f is SituacaoClientes;
-                using (var janelas = new FecharJanelas(situacao, f =>
+                using (var janelas = new FecharJanelas(f =>
                 {
                     foreach (var nome in new[] { "lblTitulo", "lblDocumento", "lblVencimento03", "lblValor03", "lblSenhaContabil03", "lblVencimento04", "lblValor04", "lblSenhaEmpresarial04", "lblVencimento05" })
                         textos[nome] = f.Controls.Find(nome, true)[0].Text;
                 }))
                 {
                     new SituacaoClientes("814", Cnpj).ShowDialog();
-                    Assert.Equal(1, janelas.Fechadas);
+                    Assert.Equal(0, janelas.Mensagens);
                 }
 
                 Assert.Equal("CLIENTE TESTE LTDA", textos["lblTitulo"]);
@@ -184,7 +186,7 @@ namespace Quarezo.Testes
 
                 new Backup(Banco["servidor"], Banco["banco"], Banco["usuario"], Banco["senha"], "backup.zip").ShowDialog();
 
-                Assert.Equal(1, janelas.Fechadas);
+                Assert.Equal(1, janelas.Mensagens);
                 using (var zip = ZipFile.Read("backup.zip"))
                 {
                     Assert.Equal(new[] { "avulso.txt", "dados/a.tps", "dados/sub/c.tps", Banco["banco"] + ".sql" }, zip.EntryFileNames.OrderBy(n => n, StringComparer.Ordinal));
