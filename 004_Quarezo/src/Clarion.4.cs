@@ -125,36 +125,16 @@ namespace Quarezo
                 Quarezo.Sped.Contribuicoes.RegistrosBlocoM.RegistroM350(vlTotFol, vlExcBc, vlTotBc,
             aliqPisFol, vlTotContFol);
             }
-            /// <summary>
-            /// numDoc is an int, so a document number above Int32.MaxValue (2147483647) cannot be
-            /// passed through this method. indOper, indEmit and indFrt are ints, while indPgto is a
-            /// string.
-            /// </summary>
-            public void BlocoMRegM400(int indOper, int indEmit, string codPart, string codMod,
-            string codSit, string ser, int numDoc, string chvNfe, DateTime dtDoc,
-            DateTime dtEs, decimal vlDoc, string indPgto, decimal vlDesc, decimal vlAbatNt,
-            decimal vlMerc, int indFrt, decimal vlFrt, decimal vlSeg, decimal vlOutDa,
-            decimal vlBcIcms, decimal vlIcms, decimal vlBcIcmsSt, decimal vlIcmsSt,
-            decimal vlIpi, decimal vlPis, decimal vlCofins, decimal vlPisSt, decimal vlCofinsSt)
+            public void BlocoMRegM400(string cstPis, decimal vlTotRec, string codCta, string descCompl)
             {
-                Quarezo.Sped.Contribuicoes.RegistrosBlocoM.RegistroM400(indOper, indEmit, codPart, codMod,
-            codSit, ser, numDoc, chvNfe, dtDoc,
-            dtEs, vlDoc, indPgto, vlDesc, vlAbatNt,
-            vlMerc, indFrt, vlFrt, vlSeg, vlOutDa,
-            vlBcIcms, vlIcms, vlBcIcmsSt, vlIcmsSt, vlIpi,
-            vlPis, vlCofins, vlPisSt, vlCofinsSt);
+                Quarezo.Sped.Contribuicoes.RegistrosBlocoM.RegistroM400(cstPis, vlTotRec, codCta, descCompl);
             }
             /// <summary>
-            /// The M410 fields mirror the M400 identification fields with an M410 suffix. They are
-            /// forwarded separately and are not matched against any M400 call.
+            /// The CST argument is named cstPisM400 and is forwarded first.
             /// </summary>
-            public void BlocoMRegM410(int indOperM410, int indEmitM410, string codPartM410,
-            string codModM410, string codSitM410, string serM410, int numDocM410,
-            string cstPis, decimal vlTotRec, string codCta, string descCompl)
+            public void BlocoMRegM410(string cstPisM400, string natRec, decimal vlRec, string codCta, string descCompl)
             {
-                Quarezo.Sped.Contribuicoes.RegistrosBlocoM.RegistroM410(indOperM410, indEmitM410, codPartM410,
-            codModM410, codSitM410, serM410, numDocM410,
-            cstPis, vlTotRec, codCta, descCompl);
+                Quarezo.Sped.Contribuicoes.RegistrosBlocoM.RegistroM410(cstPisM400, natRec, vlRec, codCta, descCompl);
             }
             /// <summary>
             /// indCredOri and indDescCred are ints here, while the PIS-side M105 and M110 relays

@@ -908,11 +908,7 @@ namespace Quarezo
                                               codObs);
             }
 
-            /// <summary>
-            /// This is the only static method in the class. COM clients reach the bridge through an
-            /// object instance, and COM interop exposes instance members only.
-            /// </summary>
-            public static void BlocoDRegD400(string codPart,
+            public void BlocoDRegD400(string codPart,
                                               string codMod,
                                               int codSit,
                                               string ser,
