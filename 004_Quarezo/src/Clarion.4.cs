@@ -526,6 +526,13 @@ namespace Quarezo
                 #endregion
             }
             #endregion
+            /// <summary>
+            /// Gerar Arquivo com o nome informado.
+            /// </summary>
+            public void GerarArquivoSped(string nome)
+            {
+                Quarezo.Sped.Contribuicoes.Layout.GerarArquivo(nome);
+            }
         }
         [ClassInterface(ClassInterfaceType.AutoDual)]
         public partial class SpedFiscal
