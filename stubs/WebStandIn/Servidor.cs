@@ -164,6 +164,8 @@ namespace WebStandIn
         /// <summary>Uma linha por area: host -> tratador.</summary>
         private static void RegistrarHosts()
         {
+            Hosts["www.receita.fazenda.gov.br"] = Receita.Tratar;
+            Hosts["www.nfe.fazenda.gov.br"] = PortalNFe.Tratar;
         }
     }
 }

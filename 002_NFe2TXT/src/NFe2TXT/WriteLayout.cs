@@ -1463,8 +1463,8 @@ namespace NFe2TXT
                         CEP = nfe.emit.enderEmit.CEP;
                         if (nfe.emit.IE != null)
                             IE = nfe.emit.IE;
-                        if (nfe.emit.fone != null)
-                            Telefone = nfe.emit.fone;
+                        if (nfe.emit.enderEmit.fone != 0)
+                            Telefone = nfe.emit.enderEmit.fone.ToString();
                         cPais = nfe.emit.cPais;
                     }
                     else
@@ -1494,8 +1494,8 @@ namespace NFe2TXT
                         CEP = nfe.dest.enderDest.CEP;
                         if (nfe.dest.IE != null)
                             IE = nfe.dest.IE;
-                        if (nfe.dest.fone != null)
-                            Telefone = nfe.dest.fone;
+                        if (nfe.dest.enderDest.fone != 0)
+                            Telefone = nfe.dest.enderDest.fone.ToString();
                         if (nfe.dest.ISUF != null)
                             SUFRAMA = nfe.dest.ISUF;
                         cPais = nfe.dest.cPais;

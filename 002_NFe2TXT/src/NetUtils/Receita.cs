@@ -290,6 +290,7 @@ namespace NetUtils
             html = html.ToUpper();
             string versao = "1.10";
             bool erro = false;
+            is_cnpj = false;
             NFe2TXT.WriteLayout layout = new NFe2TXT.WriteLayout();
             NFe2TXT.DadosNFe nfe = new NFe2TXT.DadosNFe();
 
@@ -593,9 +594,7 @@ namespace NetUtils
                                 }
                                 nfe.dest.CNPJ = xmlstr2;
                                 nfe.dest.is_CNPJ = true;
-                                // is_cnpj is a static field that this method only ever sets to
-                                // true. Once one call finds a CNPJ, later calls in the same
-                                // process skip the CPF lookup.
+                                // A CNPJ found here skips the CPF lookup below for this note.
                                 is_cnpj = true;
                             }
 
