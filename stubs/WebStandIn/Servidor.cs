@@ -165,6 +165,8 @@ namespace WebStandIn
         private static void RegistrarHosts()
         {
             Hosts["www.quarezo.example"] = Site.Atender;
+            Hosts["www.receita.fazenda.gov.br"] = Receita.Tratar;
+            Hosts["www.nfe.fazenda.gov.br"] = PortalNFe.Tratar;
         }
     }
 }
