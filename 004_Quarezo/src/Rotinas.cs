@@ -39,7 +39,7 @@ namespace Quarezo
         /// Se o tamanho do texto for maior que o tamanho definido, ocorre um Substring.
         /// </param>
         /// <param name="tamanho">Medida para extrair os caracteres desejados do texto passado.</param>
-        public static string FixarTamanhoString(string texto, int tamanho)
+        public static string FixarTamanhoString(this string texto, int tamanho)
         {
             string retorno = string.Empty;
             if (string.IsNullOrEmpty(texto))
@@ -62,7 +62,7 @@ namespace Quarezo
         /// <summary>
         /// Formata um valor de acordo com a medida, casas decimais e formatação desejadas.
         /// </summary>
-        public static string FixarTamanhoDecimal(string texto, int tamanho, int casasDecimais)
+        public static string FixarTamanhoDecimal(this string texto, int tamanho, int casasDecimais)
         {
             // Empty or null input is treated as zero, so it formats as zeros instead of making
             // Convert.ToDecimal fail.

@@ -146,8 +146,8 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                     ////### TRANSFERINDO OS DADOS DO FORNECEDOR ###
                     TagEmiParaFornecedores.Transferir(objXml, strIdNFe);
                     TagDetParaItensEntradas.Transferir(objXml, strIdNFe);
-                    TagCobrParaDuplicatasEntradas.Transferir(objXml, strIdNFe);
                     TagNFeParaNotasEntradas.Transferir(objXml, strIdNFe);
+                    TagCobrParaDuplicatasEntradas.Transferir(objXml, strIdNFe);
                 } 
                 // ### SE FOR SAIDA ###########################################
 				else 
@@ -155,8 +155,8 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 					////### TRANSFERINDO OS DADOS DO CLIENTE ###
 					TagDestParaClientes.Transferir(objXml);
 					TagDetParaItensSaidas.Transferir(objXml);
-					TagCobrParaDuplicatasSaidas.Transferir(objXml, strIdNFe);
 					TagNFeParaNotasSaidas.Transferir(objXml);
+					TagCobrParaDuplicatasSaidas.Transferir(objXml, strIdNFe);
 				}
 
 				// true keeps the file. false below means neither party is the company, and the

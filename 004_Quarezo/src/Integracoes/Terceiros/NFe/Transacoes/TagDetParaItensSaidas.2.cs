@@ -7,7 +7,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
         /// <summary>
         /// Null becomes "0"; a non-null value must be a string or the cast throws at runtime.
         /// </summary>
-        private static string TocarPontoDecimalParaVirgula(dynamic texto) =>
+        internal static string TocarPontoDecimalParaVirgula(dynamic texto) =>
             (texto == null ? new string('0', 1) : (string)texto).Replace('.', ',');
 
     }

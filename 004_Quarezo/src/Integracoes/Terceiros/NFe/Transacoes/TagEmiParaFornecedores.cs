@@ -21,27 +21,27 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 
                 FornecedorX.TipoPessoa = "F";
                 // A non-empty IE marks a legal entity ("J"); an empty IE leaves "F".
-                if (conteudoDinamico.INFNFE.NFE.EMIT.IE != "")
+                if (conteudoDinamico.NFE.INFNFE.EMIT.IE != "")
                 { FornecedorX.TipoPessoa = "J"; }
 
 
-                FornecedorX.Nome = conteudoDinamico.INFNFE.NFE.EMIT.XNOME;
-                FornecedorX.Endereco = conteudoDinamico.INFNFE.NFE.EMIT.ENDEREMIT.XLGR;
-                FornecedorX.Bairro = conteudoDinamico.INFNFE.NFE.EMIT.ENDEREMIT.XBAIRRO;
-                FornecedorX.Cep = conteudoDinamico.INFNFE.NFE.EMIT.ENDEREMIT.CEP;
-                FornecedorX.Cidade = conteudoDinamico.INFNFE.NFE.EMIT.ENDEREMIT.XMUN;
-                FornecedorX.Uf = conteudoDinamico.INFNFE.NFE.EMIT.ENDEREMIT.UF;
-                FornecedorX.CpfCnpj = conteudoDinamico.INFNFE.NFE.EMIT.CNPJ;
+                FornecedorX.Nome = conteudoDinamico.NFE.INFNFE.EMIT.XNOME;
+                FornecedorX.Endereco = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.XLGR;
+                FornecedorX.Bairro = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.XBAIRRO;
+                FornecedorX.Cep = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.CEP;
+                FornecedorX.Cidade = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.XMUN;
+                FornecedorX.Uf = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.UF;
+                FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.EMIT.CNPJ;
                 // CNPJ takes precedence; CPF is read only when CNPJ is an empty string.
                 if (FornecedorX.CpfCnpj == "")
                 {
-                    FornecedorX.CpfCnpj = conteudoDinamico.INFNFE.NFE.EMIT.CPF;
+                    FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.EMIT.CPF;
                 }
-                FornecedorX.Ie = conteudoDinamico.INFNFE.NFE.EMIT.IE;
-                FornecedorX.Fone = conteudoDinamico.INFNFE.NFE.EMIT.ENDEREMIT.FONE;
-                FornecedorX.CodigoMunicipio = conteudoDinamico.INFNFE.NFE.EMIT.ENDEREMIT.CMUN;
-                FornecedorX.Complemento = conteudoDinamico.INFNFE.NFE.EMIT.ENDEREMIT.XCPL;
-                FornecedorX.Numero = conteudoDinamico.INFNFE.NFE.EMIT.ENDEREMIT.NRO;
+                FornecedorX.Ie = conteudoDinamico.NFE.INFNFE.EMIT.IE;
+                FornecedorX.Fone = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.FONE;
+                FornecedorX.CodigoMunicipio = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.CMUN;
+                FornecedorX.Complemento = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.XCPL;
+                FornecedorX.Numero = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.NRO;
 
 
             }
@@ -53,25 +53,25 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                 FornecedorX.CodigoContabil = "";
 
                 FornecedorX.TipoPessoa = "F";
-                if (conteudoDinamico.INFNFE.NFE.DEST.IE != "")
+                if (conteudoDinamico.NFE.INFNFE.DEST.IE != "")
                 { FornecedorX.TipoPessoa = "J"; }
 
-                FornecedorX.Nome = conteudoDinamico.INFNFE.NFE.DEST.XNOME;
-                FornecedorX.Endereco = conteudoDinamico.INFNFE.NFE.DEST.ENDERDEST.XLGR;
-                FornecedorX.Bairro = conteudoDinamico.INFNFE.NFE.DEST.ENDERDEST.XBAIRRO;
-                FornecedorX.Cidade = conteudoDinamico.INFNFE.NFE.DEST.ENDERDEST.XMUN;
-                FornecedorX.Uf = conteudoDinamico.INFNFE.NFE.DEST.ENDERDEST.UF;
-                FornecedorX.CpfCnpj = conteudoDinamico.INFNFE.NFE.DEST.CNPJ;
+                FornecedorX.Nome = conteudoDinamico.NFE.INFNFE.DEST.XNOME;
+                FornecedorX.Endereco = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.XLGR;
+                FornecedorX.Bairro = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.XBAIRRO;
+                FornecedorX.Cidade = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.XMUN;
+                FornecedorX.Uf = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.UF;
+                FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.DEST.CNPJ;
                 if (FornecedorX.CpfCnpj == "")
                 {
-                    FornecedorX.CpfCnpj = conteudoDinamico.INFNFE.NFE.DEST.CPF;
+                    FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.DEST.CPF;
                 }
                
-                FornecedorX.Ie = conteudoDinamico.INFNFE.NFE.DEST.IE;
-                FornecedorX.Fone = conteudoDinamico.INFNFE.NFE.DEST.ENDERDEST.FONE;
-                FornecedorX.Complemento = conteudoDinamico.INFNFE.NFE.DEST.ENDERDEST.XCPL;
-                FornecedorX.Numero = conteudoDinamico.INFNFE.NFE.DEST.ENDERDEST.NRO;
-                FornecedorX.Cep = conteudoDinamico.INFNFE.NFE.DEST.ENDERDEST.CEP;
+                FornecedorX.Ie = conteudoDinamico.NFE.INFNFE.DEST.IE;
+                FornecedorX.Fone = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.FONE;
+                FornecedorX.Complemento = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.XCPL;
+                FornecedorX.Numero = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.NRO;
+                FornecedorX.Cep = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.CEP;
                 if (!string.IsNullOrEmpty(FornecedorX.Cep))
                 {
                     // Expects at least 8 digits; a shorter CEP makes Substring throw, so PadRight
@@ -79,7 +79,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                     // CEP is formatted; the issuer's is kept as read.
                     FornecedorX.Cep = FornecedorX.Cep.Substring(0, 5).PadRight(5, '0') + "-" + FornecedorX.Cep.Substring(5, 3).PadRight(3, '0');
                 }
-                FornecedorX.CodigoMunicipio = conteudoDinamico.INFNFE.NFE.DEST.ENDERDEST.CMUN;
+                FornecedorX.CodigoMunicipio = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.CMUN;
                 // Expects at least 7 characters and no null; otherwise Substring throws. Example:
                 // "3550308" becomes "35-50308". The issuer's code is kept as read.
                 FornecedorX.CodigoMunicipio = FornecedorX.CodigoMunicipio.Substring(0, 2).PadRight(2, '0') + "-" + FornecedorX.CodigoMunicipio.Substring(2, 5).PadRight(5, '0');

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Quarezo.Integracoes.Sistemas.EscritaFiscal;
+using LayoutTXT = Quarezo.Integracoes.Sistemas.EscritaFiscal.LayoutTXT;
 using Quarezo.Integracoes.Terceiros.Sped.Estrutura.Vs106;
 
 namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
@@ -172,9 +172,9 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                             registroC170.IND_APUR = registros[18]; registroC170.CST_IPI = registros[19]; registroC170.COD_ENQ = registros[20];
                             registroC170.VL_BC_IPI = registros[21]; registroC170.ALIQ_IPI = registros[22]; registroC170.VL_IPI = registros[23];
                             registroC170.CST_PIS = registros[24]; registroC170.VL_BC_PIS = registros[25]; registroC170.ALIQ_PIS = registros[26];
-                            registroC170.QUANT_BC_PIS = registros[27]; registroC170.ALIQ_PIS = registros[28]; registroC170.VL_PIS = registros[29];
+                            registroC170.QUANT_BC_PIS = registros[27]; registroC170.ALIQ_PIS2 = registros[28]; registroC170.VL_PIS = registros[29];
                             registroC170.CST_COFINS = registros[30]; registroC170.VL_BC_COFINS = registros[31]; registroC170.ALIQ_COFINS = registros[32];
-                            registroC170.QUANT_BC_COFINS = registros[33]; registroC170.ALIQ_COFINS = registros[34]; registroC170.VL_COFINS = registros[35];
+                            registroC170.QUANT_BC_COFINS = registros[33]; registroC170.ALIQ_COFINS2 = registros[34]; registroC170.VL_COFINS = registros[35];
                             registroC170.COD_CTA = registros[36]; registroC170.COD_PART = registroC100.COD_PART; registroC170.NUM_DOC = registroC100.NUM_DOC;
 
                             RegistrosC170.Registros.Add(registroC170);
@@ -390,6 +390,7 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
             RegistrosC190.Registros.Clear();
             RegistrosC400.Registros.Clear();
             RegistrosC405.Registros.Clear();
+            RegistrosC420.Registros.Clear();
             RegistrosC460.Registros.Clear();
             RegistrosC470.Registros.Clear();
             RegistrosH010.Registros.Clear();

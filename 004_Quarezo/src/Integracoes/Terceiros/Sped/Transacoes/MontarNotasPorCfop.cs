@@ -221,7 +221,7 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
 
                             // Saves per participant, document and CFOP, with the C170's ST and IPI
                             // fields passed through as text.
-                            BasesNotasFiscais.InsertUpdate(registroC170.COD_PART, registroC170.NUM_DOC, registroC170.CFOP, basesICMS, registroC170.VL_BC_ICMS_ST, registroC170.VL_ICMS_ST, registroC170.CST_IPI, registroC170.VL_BC_IPI, registroC170.VL_IPI, "0", "0");
+                            BasesNotasFiscais.InsertUpdate(registroC170.COD_PART, registroC170.NUM_DOC, registroC170.CFOP, basesICMS, registroC170.VL_BC_ICMS_ST, registroC170.VL_ICMS_ST, registroC170.CST_IPI, registroC170.VL_BC_IPI, registroC170.VL_IPI, registroC170.ALIQ_IPI, "0");
                         }
                     }
                 }

@@ -102,19 +102,19 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                 // A four-digit CFOP such as "5102" is written as "05.10.2". Shorter values throw.
                 ns.CodigoFiscal = "0" + basecalculo.CFOP.Substring(0, 1) + "." + basecalculo.CFOP.Substring(1, 2) + "." + basecalculo.CFOP.Substring(3, 1);
 
-                // Only indicators "0" and "1" fill a sale value, and the comma is swapped for a
-                // dot. Any other indicator leaves both values unset.
+                // Only indicators "0" and "1" fill a sale value. Any other indicator leaves
+                // both values unset.
                 if (registroC100.IND_PGTO == "0")
                 {
-                    ns.ValorVendaVista = registroC100.VL_DOC.Replace(',', '.');
+                    ns.ValorVendaVista = registroC100.VL_DOC;
                 }
 
                 if (registroC100.IND_PGTO == "1")
                 {
-                    ns.ValorVendaPrazo = registroC100.VL_DOC.Replace(',', '.');
+                    ns.ValorVendaPrazo = registroC100.VL_DOC;
                 }
 
-                ns.ValorVendaVarejo = registroC100.VL_DESC.Replace(',', '.');
+                ns.ValorVendaVarejo = registroC100.VL_DESC;
 
                 ns.ValorSubstTribut = basecalculo.ValorICMSST.ToString();
                 ns.ICMSRETIDO = "0";
@@ -257,9 +257,9 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                 // "0".
                 if (ns.DocumentoFinal == "0")
                 {
-                    ns.Frete = registroC100.VL_FRT.Replace(',', '.');
-                    ns.Seguro = registroC100.VL_SEG.Replace(',', '.');
-                    ns.Despesas = registroC100.VL_OUT_DA.Replace(',', '.');
+                    ns.Frete = registroC100.VL_FRT;
+                    ns.Seguro = registroC100.VL_SEG;
+                    ns.Despesas = registroC100.VL_OUT_DA;
                 }                    
 
                 ns.PesoBruto = "0";

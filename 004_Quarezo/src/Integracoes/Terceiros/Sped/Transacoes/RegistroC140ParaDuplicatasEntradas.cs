@@ -35,7 +35,7 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                     var registro = new DuplicataEntrada();
 
                     registro.CodigoDaEmpresa = "";
-                    registro.Documento = registroC141.NUM_DOC;
+                    registro.Documento = Convert.ToInt32(registroC141.NUM_DOC).ToString().PadLeft(9, '0');
                     registro.Desdobramento = "0";
                     // DT_VCTO must hold at least eight characters in ddMMyyyy form; e.g.
                     // "05032024" becomes "05/03/2024", and a shorter value throws.

@@ -30,7 +30,7 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                     DuplicataSaida registro = new DuplicataSaida();
 
                     registro.CodigoDaEmpresa = "";
-                    registro.DocumentoInicial = registroC141.NUM_DOC;
+                    registro.DocumentoInicial = Convert.ToInt32(registroC141.NUM_DOC).ToString().PadLeft(9, '0');
                     registro.DocumentoFinal = "0";
                     // DT_VCTO is reformatted from ddMMyyyy to dd/MM/yyyy and throws when under 8
                     // characters.
