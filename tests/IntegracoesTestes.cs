@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Quarezo.Integracoes.Sistemas.SAC.Exportacao.Escrita;
+using Quarezo.Integracoes.Terceiros.NFe.Transacoes;
+using Xunit;
+using Sped = Quarezo.Integracoes.Terceiros.Sped.Transacoes;
+
+namespace Quarezo.Testes
+{
+    /// <summary>
+    /// Os arquivos de importacao da escrita fiscal a partir do SPED, dos XMLs de NF-e e dos clientes
+    /// do SAC, pelas mesmas chamadas que Clarion.cs faz.
+    /// </summary>
+    public class IntegracoesTestes
+    {
+        private const string Empresa = "11222333000181";
+
+        /// <summary>
+        /// Fecha as caixas de mensagem que o codigo abre, como o usuario clicando OK, e guarda o
+        /// texto de cada uma.
+        /// </summary>
+        private sealed class Mensagens : IDisposable
+        {
+            private readonly Timer _relogio = new Timer { Interval = 50 };
+            public readonly List<string> Textos = new List<string>();
+
+            public Mensagens()
+            {
+                _relogio.Tick += (s, e) =>
+                {
+                    foreach (var janela in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        Textos.Add(string.Join("\n", janela.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(campo => campo.FieldType == typeof(string)).Select(campo => campo.GetValue(janela))));
+                        janela.Close();
+                    }
+                };
+                _relogio.Start();
+            }
+
+            public void Dispose() => _relogio.Dispose();
+        }
+
+        private static string[] Linhas(PastaTemporaria pasta, string arquivo) =>
+            pasta.Ler(@"C:\QUAREZO\OUTROS\" + arquivo).TrimEnd().Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
+
+        [Fact]
+        public void SpedGeraOsArquivosDaEscritaFiscal()
+        {
+            using (var pasta = new PastaTemporaria())
+            using (var mensagens = new Mensagens())
+            {
+                // Clarion.SpedGerarArquivosQuarezo, duas vezes: as listas do SPED (C420 inclusive)
+                // comecam vazias a cada arquivo.
+                Sped.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa);
+                Sped.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa);
+
+                Assert.Empty(mensagens.Textos);
+                Assert.Contains("|00012345678909|F|JOSE DA SILVA ", Linhas(pasta, "CLIENTE.TXT")[1]);
+                Assert.Contains("|RJ|00012345678909|", Linhas(pasta, "CLIENTE.TXT")[1]);
+                Assert.Contains("|44555666000199|      |J|FORNECEDORA DE PECAS SA ", Linhas(pasta, "FORNECEDOR.TXT")[1]);
+                Assert.Equal(3, Linhas(pasta, "PRODUTO.TXT").Length);
+                Assert.Contains("|PRODUTOA000001|2024|PARAFUSO SEXTAVADO ", Linhas(pasta, "INVENTARIO.TXT")[1]);
+
+                // Aliquotas de PIS e COFINS em percentual (campos 26 e 32 do C170).
+                var item = Linhas(pasta, "ITEMENTRADA.TXT")[1];
+                Assert.StartsWith("      |000000123|0      |44555666000199|000|1     |PRODUTOA000001|00100.0000|00000600.00|", item);
+                Assert.Contains("|01.650|", item);
+                Assert.Contains("|07.600|", item);
+                Assert.Equal(3, Linhas(pasta, "ITEMSAIDA.TXT").Length);
+
+                // Base, aliquota e valor do IPI da nota vem do C170.
+                var entrada = Linhas(pasta, "ENTRADA.TXT")[1];
+                Assert.StartsWith("    |12/05/2024|000000123|0  |NFE |1   |10/05/2024|445556|0000001100.00|      |01.10.2|0000000000.00|0000001100.00|", entrada);
+                Assert.Contains("|0000001000.00|10.0000|0000000100.00|", entrada);
+
+                // Valores do C100 com virgula decimal, sem multiplicar por 100.
+                Assert.StartsWith("    |15/05/2024|000000456|0       |      |000123|N|RJ|NFE |1   |15/05/2024|00000000250.50|      |06.10.2|00000000250.50|", Linhas(pasta, "SAIDA.TXT")[1]);
+
+                // Duplicatas com o numero do documento como nas notas.
+                Assert.Equal(new[] { "DUPE",
+                    "      |000000123|0      |10/06/2024|0000000550.00|44555666000199|S|" + new string(' ', 50) + "|00|1  |55|1 |1102",
+                    "      |000000123|0      |10/07/2024|0000000550.00|44555666000199|S|" + new string(' ', 50) + "|00|2  |55|1 |1102" },
+                    Linhas(pasta, "DUPENTRADA.TXT"));
+                Assert.StartsWith("      |000000456|0      |15/06/2024|0000000250.50|00012345678909|", Linhas(pasta, "DUPSAIDA.TXT")[1]);
+
+                Assert.Contains("|20/05/2024|001|BE0123456789        |2D|", Linhas(pasta, "REGIS60m.TXT")[1]);
+                Assert.Equal(3, Linhas(pasta, "REGIS60a.TXT").Length);
+                Assert.Equal(5, Linhas(pasta, "PRODFAV.TXT").Length);
+            }
+        }
+
+        [Fact]
+        public void SpedDeOutraEmpresaAvisaEApagaOsArquivos()
+        {
+            using (var pasta = new PastaTemporaria())
+            using (var mensagens = new Mensagens())
+            {
+                File.WriteAllText(@"C:\QUAREZO\OUTROS\CLIENTE.TXT", "CLI");
+                File.WriteAllText(@"C:\QUAREZO\OUTROS\SAIDA.TXT", "SNFS");
+
+                Sped.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), "99999999000199");
+
+                Assert.Contains("O arquivo selecionado pertence a empresa:\nEMPRESA MODELO LTDA", Assert.Single(mensagens.Textos));
+                Assert.Empty(Directory.GetFiles(pasta.Caminho));
+            }
+        }
+
+        [Fact]
+        public void SacExportaUmaLinhaPorClienteAdicionado()
+        {
+            using (var pasta = new PastaTemporaria())
+            using (var mensagens = new Mensagens())
+            {
+                // Clarion.SacAdicionarEscritaClientes cria um objeto a cada chamada, e
+                // Clarion.SacExportarEscritaClientes outro.
+                new FavorecidosClientes().Adicionar("1", "J", "CLIENTE UM", "RUA 1", "CENTRO", "01001000", "SAO PAULO", "SP", "11222333000181", "123",
+                    "3550308", "1133334444", "000001", "S", "", "", "01058", "10", "");
+                new FavorecidosClientes().Adicionar("1", "F", "CLIENTE DOIS", "RUA 2", "CENTRO", "01001000", "SAO PAULO", "SP", "12345678909", "",
+                    "3550308", "", "000002", "N", "", "", "01058", "20", "SALA 3");
+                new FavorecidosClientes().Gerar();
+
+                Assert.Equal(new[] { "CLIENTE UM", "CLIENTE DOIS", "2" }, mensagens.Textos.Select(t => t.Split('\n')[0]));
+                var linhas = Linhas(pasta, "CLIENTE.TXT");
+                Assert.Equal(3, linhas.Length);
+                Assert.StartsWith("1     |12345678909   |F|CLIENTE DOIS ", linhas[1]);
+                Assert.Contains("|SP|11222333000181|123                      |3550308|1133334444       |000001|S|  |         |01058|10      |", linhas[2]);
+            }
+        }
+
+        private static void GerarXmlNFe(string documento, params string[] arquivos)
+        {
+            // Clarion.XmlNFe2TxtIdentificarEmpresa, XmlNFe2TxtAdicionarArquivo e XmlNFe2TxtGerarArquivos.
+            ArquivosXMLs.DoctoEmpresa = documento;
+            foreach (var arquivo in arquivos)
+                ArquivosXMLs.Arquivos.Add(PastaTemporaria.Dados("integracoes/" + arquivo));
+            Arquivos.Gerar();
+        }
+
+        [Fact]
+        public void XmlNFeGeraOsArquivosDaEntradaEDaSaida()
+        {
+            using (var pasta = new PastaTemporaria())
+            {
+                GerarXmlNFe(Empresa, "entrada-nfe.xml", "saida-nfe.xml");
+                Assert.Equal(2, ArquivosXMLs.Arquivos.Count);
+                ArquivosXMLs.Arquivos.Clear();
+
+                // O emitente da entrada e o destinatario da saida.
+                Assert.Contains("|44555666000199|      |J|FORNECEDORA DE PECAS SA ", Linhas(pasta, "FORNECEDOR.TXT")[1]);
+                Assert.Contains("|99888777000166|J|COMERCIO CARIOCA LTDA ", Linhas(pasta, "CLIENTE.TXT")[1]);
+
+                // CFOP 5102 do emitente entra como 1102; o segundo item tem base reduzida (CST 20).
+                var itens = Linhas(pasta, "ITEMENTRADA.TXT");
+                Assert.StartsWith("      |000000789|0      |44555666000199|000|1     |PA-01         |00100.0000|00000600.00|00000000.00|00000600.00|00000000.00|00000060.00|00000018.00|PARAFUSO SEXTAVADO ", itens[1]);
+                Assert.Contains("|000000002.000000000|1102|", itens[2]);
+                Assert.Contains("|44555666000199|55|1   |1102|", itens[2]);
+
+                // Uma nota por CFOP: base 800, outras 200 (reducao) e IPI 100 somam 1100.
+                var entrada = Linhas(pasta, "ENTRADA.TXT");
+                Assert.Equal(2, entrada.Length);
+                Assert.StartsWith("    |20/05/2024|000000789|0  |NFE |1   |20/05/2024|445556|0000001100.00|      |01.10.2|0000000000.00|0000001100.00|", entrada[1]);
+                Assert.Contains("|0000000800.00|", entrada[1]);
+                Assert.Contains("|0000000200.00|", entrada[1]);
+                Assert.Contains("|0000001000.00|10.0000|0000000100.00|", entrada[1]);
+                Assert.Contains("|35240544555666000199550010000007891000007895 |", entrada[1]);
+
+                // Data de saida (dhSaiEnt) e CST 40 como isentas.
+                var saida = Linhas(pasta, "SAIDA.TXT")[1];
+                Assert.StartsWith("    |22/05/2024|000000457|0       |      |998887|S|RJ|NFE |1   |21/05/2024|00000000250.50|      |06.10.2|00000000000.00|00000000250.50|", saida);
+                Assert.Contains("|00000000100.00|", saida);
+                Assert.Equal(3, Linhas(pasta, "ITEMSAIDA.TXT").Length);
+
+                // As duplicatas acham a nota ja transferida e levam o CFOP dela.
+                Assert.EndsWith("|00|2  |55|1 |1102", Linhas(pasta, "DUPENTRADA.TXT")[2]);
+                Assert.StartsWith("      |000000457|0      |21/06/2024|0000000125.25|99888777000166|", Linhas(pasta, "DUPSAIDA.TXT")[1]);
+                Assert.EndsWith("|6102|Não", Linhas(pasta, "DUPSAIDA.TXT")[1]);
+
+                Assert.Equal(5, Linhas(pasta, "PRODUTO.TXT").Length);
+                Assert.Equal(5, Linhas(pasta, "PRODFAV.TXT").Length);
+            }
+        }
+
+        [Fact]
+        public void XmlNFeDeOutraEmpresaSaiDaListaSemGerarLinhas()
+        {
+            using (var pasta = new PastaTemporaria())
+            {
+                GerarXmlNFe("55666777000188", "entrada-nfe.xml");
+
+                Assert.Empty(ArquivosXMLs.Arquivos);
+                Assert.Equal(new[] { "SNFE" }, Linhas(pasta, "ENTRADA.TXT"));
+                Assert.Equal(new[] { "FOR" }, Linhas(pasta, "FORNECEDOR.TXT"));
+            }
+        }
+    }
+}
