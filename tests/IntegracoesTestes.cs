@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Quarezo.Integracoes.Sistemas.SAC.Exportacao.Escrita;
 using Quarezo.Integracoes.Terceiros.NFe.Transacoes;
 using Xunit;
-using Sped = Quarezo.Integracoes.Terceiros.Sped.Transacoes;
+using SpedTransacoes = Quarezo.Integracoes.Terceiros.Sped.Transacoes;
 
 namespace Quarezo.Testes
 {
@@ -56,8 +56,8 @@ namespace Quarezo.Testes
             {
                 // Clarion.SpedGerarArquivosQuarezo, duas vezes: as listas do SPED (C420 inclusive)
                 // comecam vazias a cada arquivo.
-                Sped.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa);
-                Sped.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa);
+                SpedTransacoes.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa);
+                SpedTransacoes.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa);
 
                 Assert.Empty(mensagens.Textos);
                 Assert.Contains("|00012345678909|F|JOSE DA SILVA ", Linhas(pasta, "CLIENTE.TXT")[1]);
@@ -103,7 +103,7 @@ namespace Quarezo.Testes
                 File.WriteAllText(@"C:\QUAREZO\OUTROS\CLIENTE.TXT", "CLI");
                 File.WriteAllText(@"C:\QUAREZO\OUTROS\SAIDA.TXT", "SNFS");
 
-                Sped.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), "99999999000199");
+                SpedTransacoes.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), "99999999000199");
 
                 Assert.Contains("O arquivo selecionado pertence a empresa:\nEMPRESA MODELO LTDA", Assert.Single(mensagens.Textos));
                 Assert.Empty(Directory.GetFiles(pasta.Caminho));
