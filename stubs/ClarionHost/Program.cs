@@ -2,13 +2,16 @@
 // Le um roteiro com linhas "Classe.Metodo|arg1|arg2|..." ('#' inicia comentario), mantem uma
 // instancia por classe durante toda a execucao, converte cada argumento para o tipo do parametro
 // (int, decimal com '.', DateTime yyyy-MM-dd, bool 1/0, string como escrita) e imprime
-// "Classe.Metodo -> retorno" para cada chamada, ou a mensagem da excecao.
+// "Classe.Metodo -> retorno" para cada chamada, ou a mensagem da excecao. Como o usuario do
+// programa Clarion, le cada MessageBox que a biblioteca mostrar e clica no botao padrao
+// (impresso como "MessageBox: titulo: texto -> botao").
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace ClarionHost
 {
@@ -20,6 +23,9 @@ namespace ClarionHost
         [STAThread]
         static int Main(string[] args)
         {
+            var relogio = new Timer { Interval = 200 };
+            relogio.Tick += (s, e) => ConfirmarMensagens();
+            relogio.Start();
             var roteiro = args.Length > 0 ? File.ReadAllLines(args[0]) : Console.In.ReadToEnd().Split('\n');
             foreach (var bruta in roteiro)
             {
@@ -49,6 +55,21 @@ namespace ClarionHost
                 }
             }
             return 0;
+        }
+
+        private static void ConfirmarMensagens()
+        {
+            foreach (var janela in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                var campos = BindingFlags.Instance | BindingFlags.NonPublic;
+                var texto = janela.GetType().GetField("msgbox_text", campos)?.GetValue(janela);
+                var botao = (janela.GetType().GetField("buttons", campos)?.GetValue(janela) as Button[])?.FirstOrDefault(b => b != null);
+                Console.WriteLine("MessageBox: {0}: {1} -> {2}", janela.Text, texto, botao?.Text);
+                if (botao != null)
+                    botao.PerformClick();
+                else
+                    janela.Close();
+            }
         }
 
         /// <summary>Instancia unica da classe; para classe estatica, o proprio tipo.</summary>
