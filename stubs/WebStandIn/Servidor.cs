@@ -164,6 +164,9 @@ namespace WebStandIn
         /// <summary>Uma linha por area: host -> tratador.</summary>
         private static void RegistrarHosts()
         {
+            Hosts["www.quarezo.example"] = Site.Atender;
+            Hosts["www.receita.fazenda.gov.br"] = Receita.Tratar;
+            Hosts["www.nfe.fazenda.gov.br"] = PortalNFe.Tratar;
             Hosts["maps.googleapis.com"] = Google.Atender;
             Hosts["cotacao.republicavirtual.com.br"] = Cotacao.Atender;
         }
