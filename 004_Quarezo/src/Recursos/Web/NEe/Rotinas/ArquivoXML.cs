@@ -1404,9 +1404,7 @@ namespace Quarezo.Recursos.Web.NEe.Rotinas
                             // direction from the dEmi conversion.
                             textWritter.WriteElementString("dVenc", item.Vencimento.Replace("-", "/"));
                         }
-                        // vDup is written only when the due date is present, not when the value is
-                        // present. With a due date set, a null Valor throws.
-                        if (item.Vencimento != null && item.Vencimento != "")
+                        if (item.Valor != null && item.Valor != "")
                         {
                             textWritter.WriteElementString("vDup", item.Valor.Replace(".", "")
                                                                                .Replace(",", "."));
