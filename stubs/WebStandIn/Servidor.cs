@@ -164,6 +164,7 @@ namespace WebStandIn
         /// <summary>Uma linha por area: host -> tratador.</summary>
         private static void RegistrarHosts()
         {
+            Hosts["www.nfe.fazenda.gov.br"] = PortalNFeConsulta.Atender;
         }
     }
 }
