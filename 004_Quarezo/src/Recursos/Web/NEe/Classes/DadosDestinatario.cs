@@ -6,14 +6,19 @@ using Quarezo.Recursos.Web.NEe.Rotinas;
 namespace Quarezo.Recursos.Web.NEe.Classes
 {
     /// <summary>
-    /// Dados do destinatário lidos da página da NF-e, como a página os mostra (ver
-    /// DadosEmitente); um rótulo não encontrado deixa o valor "".
+    /// Dados do destinatário lidos da página da NF-e. Os valores ficam como a página os mostra
+    /// (CNPJ formatado, endereço "rua, número, complemento", município "código - nome"); um
+    /// rótulo não encontrado deixa o valor "". DadosEmitente lê o bloco do emitente do mesmo modo.
     /// </summary>
     public class DadosDestinatario
     {
-        public DadosDestinatario(string site)
+        public DadosDestinatario(string site) : this(site, RegexPadroes.SepararInfDadosDestinatario)
         {
-            ObterDadosDestinatario(SepararInformacoes(site));
+        }
+
+        protected DadosDestinatario(string site, string padraoBloco)
+        {
+            ObterDados(SepararInformacoes(site, padraoBloco));
         }
 
         public string CpfCnpj { get; private set; } = "";
@@ -28,12 +33,12 @@ namespace Quarezo.Recursos.Web.NEe.Classes
         public string InscricaoEstadual { get; private set; } = "";
         public string Email { get; private set; } = "";
 
-        private string SepararInformacoes(string site)
+        private string SepararInformacoes(string site, string padraoBloco)
         {
             try
             {
                 string retorno = "";
-                foreach (Match m in new Regex(RegexPadroes.SepararInfDadosDestinatario).Matches(site))
+                foreach (Match m in new Regex(padraoBloco).Matches(site))
                 {
                     retorno = m.Groups[0].Value.Trim();
                 }
@@ -41,60 +46,67 @@ namespace Quarezo.Recursos.Web.NEe.Classes
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Erro: " + ex.Message, "Informações do Destinatário");
+                MessageBox.Show("Erro: " + ex.Message, "Informações do Emitente/Destinatário");
                 return "";
             }
         }
 
-        private void ObterDadosDestinatario(string dados)
+        private void ObterDados(string dados)
         {
             try
             {
                 foreach (Match m in new Regex(RegexPadroes.ObterInfDadosDestinatario).Matches(dados))
                 {
-                    string valor = HTMLParaASCII.Converter(m.Groups[2].Value.Trim());
-                    switch (m.Groups[1].Value.Trim())
-                    {
-                        case "CNPJ":
-                        case "CPF":
-                            CpfCnpj = valor;
-                            break;
-                        case "Nome / Razão Social":
-                            NomeRazaoSocial = valor;
-                            break;
-                        case "Endereço":
-                            Endereco = valor;
-                            break;
-                        case "Bairro / Distrito":
-                            Bairro = valor;
-                            break;
-                        case "Município":
-                            Municipio = valor;
-                            break;
-                        case "UF":
-                            Uf = valor;
-                            break;
-                        case "CEP":
-                            Cep = valor;
-                            break;
-                        case "País":
-                            Pais = valor;
-                            break;
-                        case "Telefone":
-                            FoneFax = valor;
-                            break;
-                        case "Inscrição Estadual":
-                            InscricaoEstadual = valor;
-                            break;
-                        case "E-mail":
-                            Email = valor;
-                            break;
-                    }
+                    Atribuir(m.Groups[1].Value.Trim(), HTMLParaASCII.Converter(m.Groups[2].Value.Trim()));
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Erro: " + ex.Message, "Dados do Destinatário");
+                MessageBox.Show("Erro: " + ex.Message, "Dados do Emitente/Destinatário");
+            }
+        }
+
+        /// <summary>
+        /// Guarda o valor conforme o rótulo; rótulos de fora da lista são ignorados.
+        /// </summary>
+        protected virtual void Atribuir(string rotulo, string valor)
+        {
+            switch (rotulo)
+            {
+                case "CNPJ":
+                case "CPF":
+                    CpfCnpj = valor;
+                    break;
+                case "Nome / Razão Social":
+                    NomeRazaoSocial = valor;
+                    break;
+                case "Endereço":
+                    Endereco = valor;
+                    break;
+                case "Bairro / Distrito":
+                    Bairro = valor;
+                    break;
+                case "Município":
+                    Municipio = valor;
+                    break;
+                case "UF":
+                    Uf = valor;
+                    break;
+                case "CEP":
+                    Cep = valor;
+                    break;
+                case "País":
+                    Pais = valor;
+                    break;
+                case "Telefone":
+                    FoneFax = valor;
+                    break;
+                case "Inscrição Estadual":
+                    InscricaoEstadual = valor;
+                    break;
+                case "E-mail":
+                    Email = valor;
+                    break;
             }
         }
     }
