@@ -164,7 +164,11 @@ namespace WebStandIn
         /// <summary>Uma linha por area: host -> tratador.</summary>
         private static void RegistrarHosts()
         {
-            Hosts["www.nfe.fazenda.gov.br"] = PortalNFeConsulta.Atender;
+            Hosts["www.quarezo.example"] = Site.Atender;
+            Hosts["www.receita.fazenda.gov.br"] = Receita.Tratar;
+            Hosts["www.nfe.fazenda.gov.br"] = PortalNFe.Tratar;
+            var portal = Hosts["www.nfe.fazenda.gov.br"];
+            Hosts["www.nfe.fazenda.gov.br"] = r => portal(r) ?? PortalNFeConsulta.Atender(r);
         }
     }
 }
