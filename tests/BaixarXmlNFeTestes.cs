@@ -1,8 +1,9 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Linq;
+using Quarezo.Recursos.Web.NEe;
 using Quarezo.Recursos.Web.NEe.Classes;
-using Quarezo.Recursos.Web.NEe.Rotinas;
 using Xunit;
 
 namespace Quarezo.Testes
@@ -17,25 +18,46 @@ namespace Quarezo.Testes
         private static readonly string Nota = PastaTemporaria.Dados("portalnfe/" + Chave + "-nfe.xml");
 
         /// <summary>A página como o formulário a lê: sem CR/LF.</summary>
-        private static string Pagina() => WebStandIn.PortalNFeConsulta.Pagina(XDocument.Load(Nota)).Replace("\r", "").Replace("\n", "");
+        private static string Pagina() => WebStandIn.PortalNFeConsulta.Pagina(XDocument.Load(Nota).Descendants(WebStandIn.PortalNFe.Ns + "infNFe").First()).Replace("\r", "").Replace("\n", "");
+
+        /// <summary>
+        /// Como Clarion.BaixarXmlNFeReceita: abre o formulário e, com ele aberto, digita a chave e o
+        /// captcha e clica Consultar; devolve NomeArquivoXML depois que ele fecha.
+        /// </summary>
+        private static string Baixar(string destino, string captcha)
+        {
+            var janela = new BrowserSiteNFe(destino);
+            janela.Shown += (s, e) =>
+            {
+                janela.Controls["txtChave"].Text = Chave;
+                janela.Controls["txtCaptcha"].Text = captcha;
+                ((Button)janela.Controls["btnConsultar"]).PerformClick();
+            };
+            janela.ShowDialog();
+            return janela.NomeArquivoXML;
+        }
 
         [Fact]
-        public void GeraOXmlDaNotaAPartirDaPagina()
+        public void BaixaOXmlDaNotaDoPortal()
         {
+            using (new ServidorWeb())
             using (var pasta = new PastaTemporaria())
             {
-                var site = Pagina();
-                var xml = new ArquivoXML
-                {
-                    DadosChaveXML = new DadosChave(site), DadosNfeXML = new DadosNFe(site), DadosEmissaoXML = new DadosEmissao(site),
-                    DadosEmitenteXML = new DadosEmitente(site), DadosDestinatarioXML = new DadosDestinatario(site), DadosFaturaXML = new DadosFatura(site),
-                    DadosItensXML = new DadosItens(site), DadosTranspoteXML = new DadosTransporte(site), DadosTotaisXML = new DadosTotais(site),
-                    DadosInfAdicionaisXML = new DadosInfAdicionais(site),
-                };
-                var arquivo = xml.Gerar(pasta.Caminho + "/");
+                var arquivo = Baixar(pasta.Caminho + "/", ServidorWeb.CaptchaFixo);
 
                 Assert.Equal(pasta.Caminho + "/" + Chave + "-down.xml", arquivo);
                 ConfereComANota(XDocument.Load(arquivo));
+            }
+        }
+
+        [Fact]
+        public void CaptchaErradoNaoGravaNada()
+        {
+            using (new ServidorWeb())
+            using (var pasta = new PastaTemporaria())
+            {
+                Assert.Equal("", Baixar(pasta.Caminho + "/", "ERRADO"));
+                Assert.Empty(Directory.GetFiles(pasta.Caminho));
             }
         }
 

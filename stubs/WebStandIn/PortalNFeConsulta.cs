@@ -1,11 +1,10 @@
 // Stand-in da consulta completa do portal da NF-e (www.nfe.fazenda.gov.br), a pagina que o
 // formulario Quarezo.Recursos.Web.NEe.BrowserSiteNFe le: recebe a chave de acesso e o texto do
 // captcha (a imagem e a sessao sao as do host, Captcha.cs) e devolve a pagina da NF-e montada a
-// partir do XML em dados/portalnfe/<chave>*.xml, na marcacao que Classes.RegexPadroes espera
+// partir do XML em dados/portalnfe/<chave>*.xml (PortalNFe.Nota), na marcacao que Classes.RegexPadroes espera
 // (tags em maiusculas, atributos sem aspas, pares <LABEL>rotulo</LABEL><SPAN>valor</SPAN>,
 // valores no formato brasileiro).
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -41,18 +40,14 @@ namespace WebStandIn
             if (req.Caminho != Caminho)
                 return null;
             if (!Captcha.Conferir(req, req.Campo("captcha")))
-                return Resposta.Html("<HTML><BODY><SPAN id=msgErro>Código da imagem inválido. Tente novamente.</SPAN></BODY></HTML>");
-            var chave = req.Campo("chave") ?? "";
-            var pasta = Path.Combine(Servidor.PastaDados, "portalnfe");
-            var arquivo = Regex.IsMatch(chave, @"^\d{44}$") && Directory.Exists(pasta) ? Directory.GetFiles(pasta, chave + "*.xml").FirstOrDefault() : null;
-            if (arquivo == null)
-                return Resposta.Html("<HTML><BODY><SPAN id=msgErro>NF-e inexistente na base nacional.</SPAN></BODY></HTML>");
-            return Resposta.Html(Pagina(XDocument.Load(arquivo)));
+                return Resposta.Html(PortalNFe.Aviso("Código da imagem inválido. Tente novamente."));
+            var nota = PortalNFe.Nota(req.Campo("chave"));
+            return Resposta.Html(nota == null ? PortalNFe.Aviso("NF-e inexistente na base nacional.") : Pagina(nota));
         }
 
-        public static string Pagina(XDocument xml)
+        /// <summary>A página da NF-e do infNFe dado.</summary>
+        public static string Pagina(XElement inf)
         {
-            var inf = xml.Descendants().First(e => e.Name.LocalName == "infNFe");
             var ide = Filho(inf, "ide");
             var emit = Filho(inf, "emit");
             var h = new StringBuilder("<HTML><BODY><DIV id=conteudo>\r\n");
