@@ -22,7 +22,7 @@ namespace Quarezo.Testes
 
         /// <summary>
         /// Como Clarion.BaixarXmlNFeReceita: abre o formulário e, com ele aberto, digita a chave e o
-        /// captcha e clica Consultar; devolve NomeArquivoXML depois que ele fecha.
+        /// captcha e clica OK; devolve NomeArquivoXML depois que ele fecha.
         /// </summary>
         private static string Baixar(string destino, string captcha)
         {
@@ -30,8 +30,8 @@ namespace Quarezo.Testes
             janela.Shown += (s, e) =>
             {
                 janela.Controls["txtChave"].Text = Chave;
-                janela.Controls["txtCaptcha"].Text = captcha;
-                ((Button)janela.Controls["btnConsultar"]).PerformClick();
+                janela.Controls.OfType<TextBox>().First().Text = captcha;
+                janela.Controls.OfType<Button>().First().PerformClick();
             };
             janela.ShowDialog();
             return janela.NomeArquivoXML;

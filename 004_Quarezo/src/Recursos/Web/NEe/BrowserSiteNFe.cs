@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -9,22 +10,36 @@ using Quarezo.Recursos.Web.NEe.Rotinas;
 namespace Quarezo.Recursos.Web.NEe
 {
     /// <summary>
-    /// Consulta a NF-e no portal nacional e grava o seu XML: mostra o captcha do portal, recebe a
-    /// chave de acesso e o texto do captcha, envia a consulta completa (com os cookies da sessão
-    /// do captcha, pelo NetUtils) e, se a página devolvida é a da NF-e, grava
-    /// &lt;destino&gt;&lt;chave&gt;-down.xml e fecha. NomeArquivoXML fica "" quando nada foi gravado.
+    /// Consulta a NF-e no portal nacional e grava o seu XML. É a janela de captcha do NetUtils
+    /// (Form1: baixa a imagem do captcha da NF-e ao abrir e, no OK, consulta e fecha) com a chave de
+    /// acesso: envia a consulta completa com os cookies da sessão do captcha e, se a página
+    /// devolvida é a da NF-e, grava &lt;destino&gt;&lt;chave&gt;-down.xml. NomeArquivoXML fica ""
+    /// quando nada foi gravado (captcha errado, chave desconhecida, janela cancelada).
     /// </summary>
-    public partial class BrowserSiteNFe : Form
+    public class BrowserSiteNFe : Form1
     {
         private const string UrlConsulta = "http://www.nfe.fazenda.gov.br/portal/consultaCompleta.aspx";
 
         private readonly string _destinoArquivo;
         private string _nomeArquivoXML = "";
 
+        protected TextBox txtChave;
+
         public BrowserSiteNFe(string destinoArquivo)
         {
-            InitializeComponent();
             _destinoArquivo = destinoArquivo;
+
+            // A chave vai acima do captcha
+            foreach (Control controle in Controls)
+            {
+                controle.Top += 45;
+            }
+            txtChave = new TextBox { Name = "txtChave", Location = new Point(12, 30), Width = 300, MaxLength = 54 };
+            Controls.Add(new Label { Location = new Point(12, 12), AutoSize = true, Text = "Chave de acesso" });
+            Controls.Add(txtChave);
+            ActiveControl = txtChave;
+            ClientSize = new Size(324, 180);
+            Text = "Consulta da NF-e no Portal Nacional";
         }
 
         public string NomeArquivoXML
@@ -32,28 +47,16 @@ namespace Quarezo.Recursos.Web.NEe
             get { return _nomeArquivoXML; }
         }
 
-        private void BrowserSiteNFe_Load(object sender, EventArgs e)
+        protected override void Preparar()
         {
-            try
-            {
-                // O captcha da NF-e vem do portal direto para a PictureBox, numa sessão nova
-                Receita.pictureBox1 = picCaptcha;
-                Receita.net = new NetUtils.Util.Net();
-                Receita.is_favorecido = false;
-                Receita.DownloadImg();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Erro: " + ex.Message, "Consulta da NF-e");
-                Close();
-            }
+            Receita.is_favorecido = false;
         }
 
-        private void btnConsultar_Click(object sender, EventArgs e)
+        protected override void Consultar()
         {
             try
             {
-                string postData = "chave=" + txtChave.Text.Trim() + "&captcha=" + txtCaptcha.Text.Trim();
+                string postData = "chave=" + txtChave.Text.Trim() + "&captcha=" + Receita.captcha;
                 string site = Encoding.Default.GetString(NetUtils.Util.Net.DownloadData(UrlConsulta, Receita.net.cookieJar, postData));
                 site = site.Replace("\r", "").Replace("\n", "");
 
@@ -78,7 +81,6 @@ namespace Quarezo.Recursos.Web.NEe
             {
                 MessageBox.Show("Erro: " + ex.Message, "Consulta da NF-e");
             }
-            Close();
         }
     }
 }
