@@ -167,6 +167,8 @@ namespace WebStandIn
             Hosts["www.quarezo.example"] = Site.Atender;
             Hosts["www.receita.fazenda.gov.br"] = Receita.Tratar;
             Hosts["www.nfe.fazenda.gov.br"] = PortalNFe.Tratar;
+            var portal = Hosts["www.nfe.fazenda.gov.br"];
+            Hosts["www.nfe.fazenda.gov.br"] = r => portal(r) ?? PortalNFeConsulta.Atender(r);
             Hosts["maps.googleapis.com"] = Google.Atender;
             Hosts["cotacao.republicavirtual.com.br"] = Cotacao.Atender;
         }
