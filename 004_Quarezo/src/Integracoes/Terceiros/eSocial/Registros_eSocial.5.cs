@@ -30,7 +30,7 @@ namespace Quarezo.Integracoes.Terceiros.eSocial
                     public int tpInscricao { get => tipoInscricao; set => tipoInscricao = value; }
                     public string nrInscricao { get => nrInscricaoText; set => nrInscricaoText = value; }
                     public string iniValidade { get => codigoEstabText; set => codigoEstabText = value; }
-                    public string fimValidade { get => api; set => api = value; }
+                    public string fimValidade { get => _codTerceiros; set => _codTerceiros = value; }
 
                 }
 
