@@ -1,0 +1,253 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
+using System.Windows.Forms;
+using System.Xml;
+using Quarezo.Integracoes.Terceiros.eSocial;
+using Xunit;
+
+namespace Quarezo.Testes
+{
+    /// <summary>
+    /// Certificado autoassinado (openssl) importado com o certmgr do Mono no repositorio "My" do
+    /// usuario; o codigo abre "MY" e no Linux o nome diferencia maiusculas, por isso o link MY -> My.
+    /// Tudo e removido no fim.
+    /// </summary>
+    public sealed class CertificadoTeste : IDisposable
+    {
+        public const string Titular = "CN=EMPRESA TESTE LTDA, O=Teste, C=BR";
+        private static readonly string PastaMono = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono");
+        private readonly string _link = Path.Combine(PastaMono, "certs", "MY");
+        private readonly bool _criouLink;
+        public X509Certificate2 Certificado { get; }
+
+        public CertificadoTeste()
+        {
+            using (var pasta = new PastaTemporaria())
+            {
+                Executar("openssl", "req -x509 -newkey rsa:2048 -days 30 -nodes -keyout t.key -out t.crt -subj \"/C=BR/O=Teste/CN=EMPRESA TESTE LTDA\"");
+                Executar("openssl", "pkcs12 -export -out t.pfx -inkey t.key -in t.crt -passout pass:1234 -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
+                Executar("certmgr", "-add -c -p 1234 My t.pfx");
+                Certificado = new X509Certificate2(Path.Combine(pasta.Caminho, "t.crt"));
+            }
+            if (!Directory.Exists(_link))
+            {
+                Executar("ln", "-s My \"" + _link + "\"");
+                _criouLink = true;
+            }
+        }
+
+        private static void Executar(string programa, string argumentos)
+        {
+            using (var processo = Process.Start(new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                processo.StandardOutput.ReadToEnd();
+                processo.WaitForExit();
+                Assert.Equal(0, processo.ExitCode);
+            }
+        }
+
+        public void Dispose()
+        {
+            var modulo = Convert.ToBase64String(((RSA)Certificado.PublicKey.Key).ExportParameters(false).Modulus);
+            foreach (var arquivo in Directory.GetFiles(Path.Combine(PastaMono, "keypairs")).Where(a => File.ReadAllText(a).Contains(modulo)))
+                File.Delete(arquivo);
+            using (var repositorio = new X509Store("My", StoreLocation.CurrentUser))
+            {
+                repositorio.Open(OpenFlags.ReadWrite);
+                repositorio.Remove(Certificado);
+            }
+            if (_criouLink)
+                File.Delete(_link);
+        }
+    }
+
+    /// <summary>
+    /// As mesmas chamadas que os metodos eSocial_* de Quarezo.Clarion fazem.
+    /// </summary>
+    public class ESocialTestes : IClassFixture<CertificadoTeste>, IDisposable
+    {
+        private const string Cnpj = "11222333000181";
+        private const string Cpf = "11144477735";
+        private readonly CertificadoTeste _certificado;
+        private readonly Timer _relogio = new Timer { Interval = 100 };
+        private string _mensagem;
+
+        public ESocialTestes(CertificadoTeste certificado)
+        {
+            _certificado = certificado;
+            // eSocial_Informar_Certificado
+            Assinatura.CertificadoSalvo = CertificadoTeste.Titular;
+            // Fecha a caixa de mensagem que uma chamada abrir e guarda o texto dela
+            _relogio.Tick += (origem, evento) =>
+            {
+                foreach (var janela in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    _mensagem = string.Join("\n", janela.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(campo => campo.FieldType == typeof(string)).Select(campo => campo.GetValue(janela)));
+                    janela.Close();
+                }
+            };
+            _relogio.Start();
+        }
+
+        public void Dispose() => _relogio.Dispose();
+
+        /// <summary>Confere a assinatura com o certificado informado e devolve o documento.</summary>
+        private XmlDocument Assinado(string arquivo, string tagEvento, string id)
+        {
+            var documento = new XmlDocument();
+            documento.Load(arquivo);
+            var assinatura = new SignedXml(documento);
+            assinatura.LoadXml((XmlElement)documento.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl)[0]);
+            Assert.True(assinatura.CheckSignature(_certificado.Certificado, true));
+            Assert.Equal("#" + id, assinatura.SignedInfo.References.Cast<Reference>().Single().Uri);
+            Assert.Equal(id, documento.SelectSingleNode("/eSocial/" + tagEvento + "/@Id").Value);
+            Assert.Equal(Cnpj, documento.SelectSingleNode("//ideEmpregador/nrInscricao").InnerText);
+            return documento;
+        }
+
+        private static string Valor(XmlDocument documento, string caminho) => documento.SelectSingleNode("//" + caminho).InnerText;
+
+        [Fact]
+        public void ValidadeDoCertificadoInformado()
+        {
+            Assert.Equal(_certificado.Certificado.NotAfter.ToString("dd/MM/yyyy"), new Assinatura().ValidadeCertificado(CertificadoTeste.Titular));
+        }
+
+        [Fact]
+        public void S1000InformacoesDoEmpregador()
+        {
+            using (new PastaTemporaria())
+            {
+                Assert.True(Registros_eSocial.S1000.Negociacao.DadosEnvio("Inclusão", "ID1", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(Registros_eSocial.S1000.Negociacao.DadosEmpregador("012024", "", "EMPRESA TESTE LTDA", "99", 2062, 4711302, 0, 0, 0, "N", 0, "", ""));
+                Assert.True(Registros_eSocial.S1000.Negociacao.DadosAliqRat(1, 1m, "", "", "", ""));
+                Assert.True(Registros_eSocial.S1000.Negociacao.Contato("FULANO", Cpf, "1133334444", "", "", "f@teste.com.br"));
+                Assert.True(Registros_eSocial.S1000.Negociacao.SoftwareHouse(Cnpj, "QUAREZO", "CICLANO", "1133334444", "3550308", "SP", "c@teste.com.br"));
+                Assert.True(Registros_eSocial.S1000.Negociacao.GerarXml("s1000.xml"));
+                var documento = Assinado("s1000.xml", "evtInfoEmpregador", "ID1");
+                var cadastro = documento.SelectSingleNode("//inclusao/infoCadastro");
+                Assert.Equal("nomeRazao", cadastro.FirstChild.Name);
+                Assert.Equal("EMPRESA TESTE LTDA", cadastro.FirstChild.InnerText);
+                Assert.Equal(Cpf, Valor(documento, "contato/cpfContato"));
+                Assert.Equal(Cnpj, Valor(documento, "softwareHouse/cnpjSoftwareHouse"));
+            }
+        }
+
+        [Fact]
+        public void S1010TabelaDeRubricas()
+        {
+            using (new PastaTemporaria())
+            {
+                Assert.True(Registros_eSocial.S1010.Negociacao.DadosEnvio("Inclusão", "ID2", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(Registros_eSocial.S1010.Negociacao.DadosRubrica("001", "012024", "", "SALARIO", 1000, "P", "11", "11", "11", "00", "S", "S", "S", "S", 100m, "", ""));
+                Assert.True(Registros_eSocial.S1010.Negociacao.Processos("", "", 0, "", "", "", "", "", ""));
+                Assert.True(Registros_eSocial.S1010.Negociacao.GerarXml("s1010.xml"));
+                var documento = Assinado("s1010.xml", "evtTabRubrica", "ID2");
+                Assert.Equal("001", Valor(documento, "inclusao/ideRubrica/codRubrica"));
+                Assert.Equal("SALARIO", Valor(documento, "inclusao/dadosRubrica/descRubrica"));
+            }
+        }
+
+        [Fact]
+        public void S1020TabelaDeLotacoes()
+        {
+            using (new PastaTemporaria())
+            {
+                Assert.True(Registros_eSocial.S1020.Negociacao.DadosEnvio("Inclusão", "ID3", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(Registros_eSocial.S1020.Negociacao.DadosLotacao("LOT01", "012024", "", "LOJA CENTRO", "01", "1", Cnpj, "515", "0115", "", "", "", "", "", ""));
+                Assert.True(Registros_eSocial.S1020.Negociacao.EnderecoLotacao("R", "DAS FLORES", "100", "", "CENTRO", "01001000", "3550308", "SP"));
+                Assert.True(Registros_eSocial.S1020.Negociacao.GerarXml("s1020.xml"));
+                var documento = Assinado("s1020.xml", "evtTabLotacao", "ID3");
+                Assert.Equal("LOT01", Valor(documento, "inclusao/ideLotacao/codLotacao"));
+                Assert.Equal("01001000", Valor(documento, "dadosLotacao/endereco/cep"));
+            }
+        }
+
+        [Fact]
+        public void S1030TabelaDeCargos()
+        {
+            using (new PastaTemporaria())
+            {
+                Assert.True(Registros_eSocial.S1030.Negociacao.DadosEnvio("Inclusão", "ID4", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(Registros_eSocial.S1030.Negociacao.DadosCargo("CAR01", "012024", "", "VENDEDOR", "", ""));
+                Assert.True(Registros_eSocial.S1030.Negociacao.GerarXml("s1030.xml"));
+                var documento = Assinado("s1030.xml", "evtTabCargo", "ID4");
+                Assert.Equal("CAR01", Valor(documento, "inclusao/ideCargo/codCargo"));
+                Assert.Equal("VENDEDOR", Valor(documento, "inclusao/dadosCargo/descCargo"));
+            }
+        }
+
+        [Fact]
+        public void S1040TabelaDeFuncoes()
+        {
+            using (new PastaTemporaria())
+            {
+                Assert.True(Registros_eSocial.S1040.Negociacao.DadosEnvio("Inclusão", "ID5", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(Registros_eSocial.S1040.Negociacao.DadosFuncao("FUN01", "012024", "", "CAIXA", "", ""));
+                Assert.True(Registros_eSocial.S1040.Negociacao.GerarXml("s1040.xml"));
+                var documento = Assinado("s1040.xml", "evtTabFuncao", "ID5");
+                Assert.Equal("FUN01", Valor(documento, "inclusao/ideFuncao/codFuncao"));
+                Assert.Equal("CAIXA", Valor(documento, "inclusao/dadosFuncao/descFuncao"));
+            }
+        }
+
+        [Fact]
+        public void S1050TabelaDeHorarios()
+        {
+            using (new PastaTemporaria())
+            {
+                Assert.True(Registros_eSocial.TabelaHorarioContratual.Negociacao.DadosEnvio("Inclusão", "ID6", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(Registros_eSocial.TabelaHorarioContratual.Negociacao.DadosHorarioContratual("HOR01", "012024", "", "0800", "1700", "480", "1", "COMERCIAL", "1", "60", "1200", "1300", "", "", "", ""));
+                Assert.True(Registros_eSocial.TabelaHorarioContratual.Negociacao.GerarXml("s1050.xml"));
+                var documento = Assinado("s1050.xml", "evtTabHorContratual", "ID6");
+                Assert.Equal("HOR01", Valor(documento, "inclusao/ideHorContratual/codHorContratual"));
+                Assert.Equal("1200", Valor(documento, "horarioIntervalo/inicioIntervalo"));
+            }
+        }
+
+        [Fact]
+        public void S1060TabelaDeEstabelecimentos()
+        {
+            using (new PastaTemporaria())
+            {
+                Assert.True(Registros_eSocial.TabelaEstabelecimento.Negociacao.DadosEnvio("Inclusão", "ID7", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(Registros_eSocial.TabelaEstabelecimento.Negociacao.DadosEstabelecimento(1, Cnpj, "012024", "", "515", "0115", "4711302", 1, 1.5m, 0, "", ""));
+                Assert.True(Registros_eSocial.TabelaEstabelecimento.Negociacao.GerarXml("s1060.xml"));
+                var documento = Assinado("s1060.xml", "evtTabEstab", "ID7");
+                Assert.Equal("012024", Valor(documento, "inclusao/ideEstab/iniValidade"));
+                Assert.Equal("1.5", Valor(documento, "aliqGilrat/fap"));
+            }
+        }
+
+        [Fact]
+        public void S1070TabelaDeProcessos()
+        {
+            using (new PastaTemporaria())
+            {
+                Assert.True(Registros_eSocial.S1070.Negociacao.DadosEnvio("Inclusão", "ID8", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(Registros_eSocial.S1070.Negociacao.InformacoesProcesso("1", "00012345620244036100", "012024", "", "01", "2024-01-15", "N", "SP", "3550308", "01", "1", "", ""));
+                Assert.True(Registros_eSocial.S1070.Negociacao.GerarXml("s1070.xml"));
+                var documento = Assinado("s1070.xml", "evtTabProcesso", "ID8");
+                Assert.Equal("00012345620244036100", Valor(documento, "inclusao/ideProcesso/nrProcesso"));
+                Assert.Equal("SP", Valor(documento, "dadosProcJud/ufVara"));
+            }
+        }
+
+        [Fact]
+        public void DigitoVerificadorErradoDeCpfECnpj()
+        {
+            Assert.True(Registros_eSocial.S1000.Negociacao.DadosEnvio("Inclusão", "ID1", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+            Assert.False(Registros_eSocial.S1000.Negociacao.Contato("FULANO", "11144477736", "", "", "", ""));
+            Assert.Contains("Número de CPF (11144477736) inválido", _mensagem);
+            Assert.False(Registros_eSocial.S1000.Negociacao.SoftwareHouse("11222333000182", "QUAREZO", "", "", "", "SP", ""));
+            Assert.Contains("Número de CNPJ (11222333000182) inválido", _mensagem);
+        }
+    }
+}
