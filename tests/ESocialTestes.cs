@@ -16,11 +16,12 @@ namespace Quarezo.Testes
     /// <summary>
     /// Certificado autoassinado (openssl) importado com o certmgr do Mono no repositorio "My" do
     /// usuario; o codigo abre "MY" e no Linux o nome diferencia maiusculas, por isso o link MY -> My.
-    /// Tudo e removido no fim.
+    /// O titular e unico a cada execucao; tudo e removido no fim.
     /// </summary>
     public sealed class CertificadoTeste : IDisposable
     {
-        public const string Titular = "CN=EMPRESA TESTE LTDA, O=Teste, C=BR";
+        private static readonly string Nome = "EMPRESA TESTE " + Guid.NewGuid().ToString("N");
+        public static readonly string Titular = "CN=" + Nome + ", O=Teste, C=BR";
         private static readonly string PastaMono = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono");
         private readonly string _link = Path.Combine(PastaMono, "certs", "MY");
         private readonly bool _criouLink;
@@ -30,7 +31,7 @@ namespace Quarezo.Testes
         {
             using (var pasta = new PastaTemporaria())
             {
-                Executar("openssl", "req -x509 -newkey rsa:2048 -days 30 -nodes -keyout t.key -out t.crt -subj \"/C=BR/O=Teste/CN=EMPRESA TESTE LTDA\"");
+                Executar("openssl", "req -x509 -newkey rsa:2048 -days 30 -nodes -keyout t.key -out t.crt -subj \"/C=BR/O=Teste/CN=" + Nome + "\"");
                 Executar("openssl", "pkcs12 -export -out t.pfx -inkey t.key -in t.crt -passout pass:1234 -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
                 Executar("certmgr", "-add -c -p 1234 My t.pfx");
                 Certificado = new X509Certificate2(Path.Combine(pasta.Caminho, "t.crt"));
