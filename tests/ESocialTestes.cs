@@ -8,7 +8,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Windows.Forms;
 using System.Xml;
-using Quarezo.Integracoes.Terceiros.eSocial;
 using Xunit;
 
 namespace Quarezo.Testes
@@ -69,21 +68,21 @@ namespace Quarezo.Testes
     }
 
     /// <summary>
-    /// As mesmas chamadas que os metodos eSocial_* de Quarezo.Clarion fazem.
+    /// Os metodos eSocial_* de Quarezo.Clarion, como o programa Clarion os chama.
     /// </summary>
     public class ESocialTestes : IClassFixture<CertificadoTeste>, IDisposable
     {
         private const string Cnpj = "11222333000181";
         private const string Cpf = "11144477735";
         private readonly CertificadoTeste _certificado;
+        private readonly Clarion _clarion = new Clarion();
         private readonly Timer _relogio = new Timer { Interval = 100 };
         private string _mensagem;
 
         public ESocialTestes(CertificadoTeste certificado)
         {
             _certificado = certificado;
-            // eSocial_Informar_Certificado
-            Assinatura.CertificadoSalvo = CertificadoTeste.Titular;
+            _clarion.eSocial_Informar_Certificado(CertificadoTeste.Titular);
             // Fecha a caixa de mensagem que uma chamada abrir e guarda o texto dela
             _relogio.Tick += (origem, evento) =>
             {
@@ -118,7 +117,7 @@ namespace Quarezo.Testes
         [Fact]
         public void ValidadeDoCertificadoInformado()
         {
-            Assert.Equal(_certificado.Certificado.NotAfter.ToString("dd/MM/yyyy"), new Assinatura().ValidadeCertificado(CertificadoTeste.Titular));
+            Assert.Equal(_certificado.Certificado.NotAfter.ToString("dd/MM/yyyy"), _clarion.eSocial_Validade_Certificado(CertificadoTeste.Titular));
         }
 
         [Fact]
@@ -126,12 +125,12 @@ namespace Quarezo.Testes
         {
             using (new PastaTemporaria())
             {
-                Assert.True(Registros_eSocial.S1000.Negociacao.DadosEnvio("Inclusão", "ID1", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
-                Assert.True(Registros_eSocial.S1000.Negociacao.DadosEmpregador("012024", "", "EMPRESA TESTE LTDA", "99", 2062, 4711302, 0, 0, 0, "N", 0, "", ""));
-                Assert.True(Registros_eSocial.S1000.Negociacao.DadosAliqRat(1, 1m, "", "", "", ""));
-                Assert.True(Registros_eSocial.S1000.Negociacao.Contato("FULANO", Cpf, "1133334444", "", "", "f@teste.com.br"));
-                Assert.True(Registros_eSocial.S1000.Negociacao.SoftwareHouse(Cnpj, "QUAREZO", "CICLANO", "1133334444", "3550308", "SP", "c@teste.com.br"));
-                Assert.True(Registros_eSocial.S1000.Negociacao.GerarXml("s1000.xml"));
+                Assert.True(_clarion.eSocial_S1000_DadosEnvio("Inclusão", "ID1", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(_clarion.eSocial_S1000_DadosEmpregador("012024", "", "EMPRESA TESTE LTDA", "99", 2062, 4711302, 0, 0, 0, "N", 0, "", ""));
+                Assert.True(_clarion.eSocial_S1000_DadosAliqRat(1, 1m, "", "", "", ""));
+                Assert.True(_clarion.eSocial_S1000_Contato("FULANO", Cpf, "1133334444", "", "", "f@teste.com.br"));
+                Assert.True(_clarion.eSocial_S1000_SoftwareHouse(Cnpj, "QUAREZO", "CICLANO", "1133334444", "3550308", "SP", "c@teste.com.br"));
+                Assert.True(_clarion.eSocial_S1000_GerarXml("s1000.xml"));
                 var documento = Assinado("s1000.xml", "evtInfoEmpregador", "ID1");
                 var cadastro = documento.SelectSingleNode("//inclusao/infoCadastro");
                 Assert.Equal("nomeRazao", cadastro.FirstChild.Name);
@@ -146,10 +145,10 @@ namespace Quarezo.Testes
         {
             using (new PastaTemporaria())
             {
-                Assert.True(Registros_eSocial.S1010.Negociacao.DadosEnvio("Inclusão", "ID2", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
-                Assert.True(Registros_eSocial.S1010.Negociacao.DadosRubrica("001", "012024", "", "SALARIO", 1000, "P", "11", "11", "11", "00", "S", "S", "S", "S", 100m, "", ""));
-                Assert.True(Registros_eSocial.S1010.Negociacao.Processos("", "", 0, "", "", "", "", "", ""));
-                Assert.True(Registros_eSocial.S1010.Negociacao.GerarXml("s1010.xml"));
+                Assert.True(_clarion.eSocial_S1010_DadosEnvio("Inclusão", "ID2", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(_clarion.eSocial_S1010_DadosRubrica("001", "012024", "", "SALARIO", 1000, "P", "11", "11", "11", "00", "S", "S", "S", "S", 100m, "", ""));
+                Assert.True(_clarion.eSocial_S1010_Processos("", "", 0, "", "", "", "", "", ""));
+                Assert.True(_clarion.eSocial_S1010_GerarXml("s1010.xml"));
                 var documento = Assinado("s1010.xml", "evtTabRubrica", "ID2");
                 Assert.Equal("001", Valor(documento, "inclusao/ideRubrica/codRubrica"));
                 Assert.Equal("SALARIO", Valor(documento, "inclusao/dadosRubrica/descRubrica"));
@@ -161,10 +160,10 @@ namespace Quarezo.Testes
         {
             using (new PastaTemporaria())
             {
-                Assert.True(Registros_eSocial.S1020.Negociacao.DadosEnvio("Inclusão", "ID3", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
-                Assert.True(Registros_eSocial.S1020.Negociacao.DadosLotacao("LOT01", "012024", "", "LOJA CENTRO", "01", "1", Cnpj, "515", "0115", "", "", "", "", "", ""));
-                Assert.True(Registros_eSocial.S1020.Negociacao.EnderecoLotacao("R", "DAS FLORES", "100", "", "CENTRO", "01001000", "3550308", "SP"));
-                Assert.True(Registros_eSocial.S1020.Negociacao.GerarXml("s1020.xml"));
+                Assert.True(_clarion.eSocial_S1020_DadosEnvio("Inclusão", "ID3", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(_clarion.eSocial_S1020_DadosLotacao("LOT01", "012024", "", "LOJA CENTRO", "01", "1", Cnpj, "515", "0115", "", "", "", "", "", ""));
+                Assert.True(_clarion.eSocial_S1020_EnderecoLotacao("R", "DAS FLORES", "100", "", "CENTRO", "01001000", "3550308", "SP"));
+                Assert.True(_clarion.eSocial_S1020_GerarXml("s1020.xml"));
                 var documento = Assinado("s1020.xml", "evtTabLotacao", "ID3");
                 Assert.Equal("LOT01", Valor(documento, "inclusao/ideLotacao/codLotacao"));
                 Assert.Equal("01001000", Valor(documento, "dadosLotacao/endereco/cep"));
@@ -176,9 +175,9 @@ namespace Quarezo.Testes
         {
             using (new PastaTemporaria())
             {
-                Assert.True(Registros_eSocial.S1030.Negociacao.DadosEnvio("Inclusão", "ID4", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
-                Assert.True(Registros_eSocial.S1030.Negociacao.DadosCargo("CAR01", "012024", "", "VENDEDOR", "", ""));
-                Assert.True(Registros_eSocial.S1030.Negociacao.GerarXml("s1030.xml"));
+                Assert.True(_clarion.eSocial_S1030_DadosEnvio("Inclusão", "ID4", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(_clarion.eSocial_S1030_DadosCargo("CAR01", "012024", "", "VENDEDOR", "", ""));
+                Assert.True(_clarion.eSocial_S1030_GerarXml("s1030.xml"));
                 var documento = Assinado("s1030.xml", "evtTabCargo", "ID4");
                 Assert.Equal("CAR01", Valor(documento, "inclusao/ideCargo/codCargo"));
                 Assert.Equal("VENDEDOR", Valor(documento, "inclusao/dadosCargo/descCargo"));
@@ -190,9 +189,9 @@ namespace Quarezo.Testes
         {
             using (new PastaTemporaria())
             {
-                Assert.True(Registros_eSocial.S1040.Negociacao.DadosEnvio("Inclusão", "ID5", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
-                Assert.True(Registros_eSocial.S1040.Negociacao.DadosFuncao("FUN01", "012024", "", "CAIXA", "", ""));
-                Assert.True(Registros_eSocial.S1040.Negociacao.GerarXml("s1040.xml"));
+                Assert.True(_clarion.eSocial_S1040_DadosEnvio("Inclusão", "ID5", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(_clarion.eSocial_S1040_DadosFuncao("FUN01", "012024", "", "CAIXA", "", ""));
+                Assert.True(_clarion.eSocial_S1040_GerarXml("s1040.xml"));
                 var documento = Assinado("s1040.xml", "evtTabFuncao", "ID5");
                 Assert.Equal("FUN01", Valor(documento, "inclusao/ideFuncao/codFuncao"));
                 Assert.Equal("CAIXA", Valor(documento, "inclusao/dadosFuncao/descFuncao"));
@@ -204,9 +203,9 @@ namespace Quarezo.Testes
         {
             using (new PastaTemporaria())
             {
-                Assert.True(Registros_eSocial.TabelaHorarioContratual.Negociacao.DadosEnvio("Inclusão", "ID6", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
-                Assert.True(Registros_eSocial.TabelaHorarioContratual.Negociacao.DadosHorarioContratual("HOR01", "012024", "", "0800", "1700", "480", "1", "COMERCIAL", "1", "60", "1200", "1300", "", "", "", ""));
-                Assert.True(Registros_eSocial.TabelaHorarioContratual.Negociacao.GerarXml("s1050.xml"));
+                Assert.True(_clarion.eSocial_S1050_DadosEnvio("Inclusão", "ID6", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(_clarion.eSocial_S1050_DadosHorarioContratual("HOR01", "012024", "", "0800", "1700", "480", "1", "COMERCIAL", "1", "60", "1200", "1300", "", "", "", ""));
+                Assert.True(_clarion.eSocial_S1050_GerarXml("s1050.xml"));
                 var documento = Assinado("s1050.xml", "evtTabHorContratual", "ID6");
                 Assert.Equal("HOR01", Valor(documento, "inclusao/ideHorContratual/codHorContratual"));
                 Assert.Equal("1200", Valor(documento, "horarioIntervalo/inicioIntervalo"));
@@ -218,9 +217,9 @@ namespace Quarezo.Testes
         {
             using (new PastaTemporaria())
             {
-                Assert.True(Registros_eSocial.TabelaEstabelecimento.Negociacao.DadosEnvio("Inclusão", "ID7", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
-                Assert.True(Registros_eSocial.TabelaEstabelecimento.Negociacao.DadosEstabelecimento(1, Cnpj, "012024", "", "515", "0115", "4711302", 1, 1.5m, 0, "", ""));
-                Assert.True(Registros_eSocial.TabelaEstabelecimento.Negociacao.GerarXml("s1060.xml"));
+                Assert.True(_clarion.eSocial_S1060_DadosEnvio("Inclusão", "ID7", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(_clarion.eSocial_S1060_DadosEstabelecimento(1, Cnpj, "012024", "", "515", "0115", "4711302", 1, 1.5m, 0, "", ""));
+                Assert.True(_clarion.eSocial_S1060_GerarXml("s1060.xml"));
                 var documento = Assinado("s1060.xml", "evtTabEstab", "ID7");
                 Assert.Equal("012024", Valor(documento, "inclusao/ideEstab/iniValidade"));
                 Assert.Equal("1.5", Valor(documento, "aliqGilrat/fap"));
@@ -232,9 +231,9 @@ namespace Quarezo.Testes
         {
             using (new PastaTemporaria())
             {
-                Assert.True(Registros_eSocial.S1070.Negociacao.DadosEnvio("Inclusão", "ID8", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
-                Assert.True(Registros_eSocial.S1070.Negociacao.InformacoesProcesso("1", "00012345620244036100", "012024", "", "01", "2024-01-15", "N", "SP", "3550308", "01", "1", "", ""));
-                Assert.True(Registros_eSocial.S1070.Negociacao.GerarXml("s1070.xml"));
+                Assert.True(_clarion.eSocial_S1070_DadosEnvio("Inclusão", "ID8", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+                Assert.True(_clarion.eSocial_S1070_InformacoesProcesso("1", "00012345620244036100", "012024", "", "01", "2024-01-15", "N", "SP", "3550308", "01", "1", "", ""));
+                Assert.True(_clarion.eSocial_S1070_GerarXml("s1070.xml"));
                 var documento = Assinado("s1070.xml", "evtTabProcesso", "ID8");
                 Assert.Equal("00012345620244036100", Valor(documento, "inclusao/ideProcesso/nrProcesso"));
                 Assert.Equal("SP", Valor(documento, "dadosProcJud/ufVara"));
@@ -244,10 +243,10 @@ namespace Quarezo.Testes
         [Fact]
         public void DigitoVerificadorErradoDeCpfECnpj()
         {
-            Assert.True(Registros_eSocial.S1000.Negociacao.DadosEnvio("Inclusão", "ID1", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
-            Assert.False(Registros_eSocial.S1000.Negociacao.Contato("FULANO", "11144477736", "", "", "", ""));
+            Assert.True(_clarion.eSocial_S1000_DadosEnvio("Inclusão", "ID1", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
+            Assert.False(_clarion.eSocial_S1000_Contato("FULANO", "11144477736", "", "", "", ""));
             Assert.Contains("Número de CPF (11144477736) inválido", _mensagem);
-            Assert.False(Registros_eSocial.S1000.Negociacao.SoftwareHouse("11222333000182", "QUAREZO", "", "", "", "SP", ""));
+            Assert.False(_clarion.eSocial_S1000_SoftwareHouse("11222333000182", "QUAREZO", "", "", "", "SP", ""));
             Assert.Contains("Número de CNPJ (11222333000182) inválido", _mensagem);
         }
     }
