@@ -21,20 +21,26 @@ namespace Quarezo.Testes
         private static string Pagina() => WebStandIn.PortalNFeConsulta.Pagina(XDocument.Load(Nota).Descendants(WebStandIn.PortalNFe.Ns + "infNFe").First()).Replace("\r", "").Replace("\n", "");
 
         /// <summary>
-        /// Como Clarion.BaixarXmlNFeReceita: abre o formulário e, com ele aberto, digita a chave e o
-        /// captcha e clica OK; devolve NomeArquivoXML depois que ele fecha.
+        /// Clarion.BaixarXmlNFeReceita: com o formulário aberto, digita a chave e o captcha e
+        /// clica OK; devolve o que ela devolve depois que ele fecha.
         /// </summary>
         private static string Baixar(string destino, string captcha)
         {
-            var janela = new BrowserSiteNFe(destino);
-            janela.Shown += (s, e) =>
+            using (var relogio = new Timer { Interval = 100 })
             {
-                janela.Controls["txtChave"].Text = Chave;
-                janela.Controls.OfType<TextBox>().First().Text = captcha;
-                janela.Controls.OfType<Button>().First().PerformClick();
-            };
-            janela.ShowDialog();
-            return janela.NomeArquivoXML;
+                relogio.Tick += (s, e) =>
+                {
+                    var janela = Application.OpenForms.OfType<BrowserSiteNFe>().FirstOrDefault(f => f.Visible);
+                    if (janela == null)
+                        return;
+                    relogio.Stop();
+                    janela.Controls["txtChave"].Text = Chave;
+                    janela.Controls.OfType<TextBox>().First().Text = captcha;
+                    janela.Controls.OfType<Button>().First().PerformClick();
+                };
+                relogio.Start();
+                return new Clarion().BaixarXmlNFeReceita(destino);
+            }
         }
 
         [Fact]

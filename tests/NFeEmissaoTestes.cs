@@ -1,21 +1,19 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using Quarezo.NFe.Consulta;
 using Quarezo.NFe.Envio;
 using Xunit;
 
 namespace Quarezo.Testes
 {
     /// <summary>
-    /// Emissao de NF-e e status do servico (J11, J12) por Clarion.NFe. As chamadas que Clarion.cs
-    /// (ainda fora do build) faz - MontarChaveDeAcesso, Ide, Emit, EnderEmit, Dest,
-    /// ConsultaStatusServico - sao feitas aqui como ele as faz.
+    /// Emissao de NF-e e status do servico (J11, J12) por Clarion.NFe.
     /// </summary>
     public class NFeEmissaoTestes
     {
         const string Chave = "35150312345678000195550010000001231123456782";
 
+        /// <summary>A regra da chave, direto em NFeXml, como Clarion.NFe.MontarChaveDeAcesso a chama.</summary>
         static string MontarChaveDeAcesso(string nNf, string cNf)
         {
             NFeXml.RootNFe = new ClNFe();
@@ -26,11 +24,11 @@ namespace Quarezo.Testes
         static string GerarNota(string nNfIde, string manterArquivo)
         {
             var nfe = new Clarion.NFe();
-            MontarChaveDeAcesso("123", "12345678");
-            NFeXml.IdeXml("35", "Venda", "0", "55", "1", nNfIde, "2015-03-10T10:00:00-03:00", "", "1", "1", "3550308", "1", "1", "2", "1", "1", "1", "0", "Quarezo", "", "");
-            NFeXml.EnderEmitXml("Rua A", "1", "", "Centro", "3550308", "Sao Paulo", "SP", "", "", "", "");
-            NFeXml.EmitXml("12345678000195", "", "Empresa", "", "111111111111", "", "", "", "3");
-            NFeXml.DestXml("", "12345678909", "", "Consumidor", "9", "", "", "", "");
+            nfe.MontarChaveDeAcesso("35", "1503", "12345678000195", "55", "1", "123", "1", "12345678", "3.10");
+            nfe.Ide("35", "Venda", "0", "55", "1", nNfIde, "2015-03-10T10:00:00-03:00", "", "1", "1", "3550308", "1", "1", "2", "1", "1", "1", "0", "Quarezo", "", "");
+            Assert.True(nfe.EnderEmit("Rua A", "1", "", "Centro", "3550308", "Sao Paulo", "SP", "", "", "", ""));
+            Assert.True(nfe.Emit("12345678000195", "", "Empresa", "", "111111111111", "", "", "", "3"));
+            Assert.True(nfe.Dest("", "12345678909", "", "Consumidor", "9", "", "", "", ""));
             Assert.True(nfe.Det("1", "Lote 7", "", ""));
             Assert.True(nfe.Prod("001", "", "Produto", "84713012", "", "5102", "UN", "1.0000", "10.00", "10.00", "", "UN", "1.0000", "10.00", "", "", "", "", "1", "", "", ""));
             Assert.True(nfe.Icms00("0", "00", "3", "10.00", "18.00", "1.80"));
@@ -97,7 +95,7 @@ namespace Quarezo.Testes
             using (new PastaTemporaria())
             using (new Transmissor())
             {
-                Assert.Equal("107 - Servico em Operacao", StatusServico.Consultar("2", "35", "STATUS", "envio", "retorno", "N", 10));
+                Assert.Equal("107 - Servico em Operacao", new Clarion.NFe().ConsultaStatusServico("2", "35", "STATUS", "envio", "retorno", "N", 10));
                 Assert.Empty(Directory.GetFiles("envio"));
                 Assert.Empty(Directory.GetFiles("retorno"));
             }
@@ -110,9 +108,10 @@ namespace Quarezo.Testes
             {
                 Directory.CreateDirectory("envio");
                 Directory.CreateDirectory("retorno");
-                MontarChaveDeAcesso("123", "12345678");
+                var nfe = new Clarion.NFe();
+                nfe.MontarChaveDeAcesso("35", "1503", "12345678000195", "55", "1", "123", "1", "12345678", "3.10");
                 var relogio = Stopwatch.StartNew();
-                Assert.StartsWith("9999 - Sem retorno do transmissor", new Clarion.NFe().GerarXml("envio", "retorno", "N", 1));
+                Assert.StartsWith("9999 - Sem retorno do transmissor", nfe.GerarXml("envio", "retorno", "N", 1));
                 Assert.InRange(relogio.Elapsed.TotalSeconds, 1, 5);
                 Assert.True(File.Exists(Path.Combine("envio", Chave + "-nfe.xml")));
             }
