@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -65,5 +69,35 @@ namespace Quarezo.Testes
             try { _processo.Kill(); } catch (InvalidOperationException) { }
             _processo.Dispose();
         }
+    }
+
+    /// <summary>
+    /// Fecha, como o usuario clicando OK, as caixas de mensagem que o codigo abre e guarda o texto
+    /// de cada uma; quando ha leitor, as outras janelas visiveis passam por ele e sao fechadas.
+    /// </summary>
+    public sealed class CaixasDeMensagem : IDisposable
+    {
+        private readonly Timer _relogio = new Timer { Interval = 100 };
+        public readonly List<string> Textos = new List<string>();
+
+        public CaixasDeMensagem(Action<Form> leitor = null)
+        {
+            _relogio.Tick += (s, e) =>
+            {
+                foreach (var janela in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                {
+                    if (janela.GetType().Name == "MessageBoxForm")
+                        Textos.Add((string)janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(janela));
+                    else if (leitor != null)
+                        leitor(janela);
+                    else
+                        continue;
+                    janela.Close();
+                }
+            };
+            _relogio.Start();
+        }
+
+        public void Dispose() => _relogio.Dispose();
     }
 }

@@ -1,49 +1,16 @@
-using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using Quarezo.Integracoes.Sistemas.SAC.Exportacao.Escrita;
-using Quarezo.Integracoes.Terceiros.NFe.Transacoes;
 using Xunit;
-using SpedTransacoes = Quarezo.Integracoes.Terceiros.Sped.Transacoes;
 
 namespace Quarezo.Testes
 {
     /// <summary>
     /// Os arquivos de importacao da escrita fiscal a partir do SPED, dos XMLs de NF-e e dos clientes
-    /// do SAC, pelas mesmas chamadas que Clarion.cs faz.
+    /// do SAC, pelas chamadas do programa Clarion a Quarezo.Clarion.
     /// </summary>
     public class IntegracoesTestes
     {
         private const string Empresa = "11222333000181";
-
-        /// <summary>
-        /// Fecha as caixas de mensagem que o codigo abre, como o usuario clicando OK, e guarda o
-        /// texto de cada uma.
-        /// </summary>
-        private sealed class Mensagens : IDisposable
-        {
-            private readonly Timer _relogio = new Timer { Interval = 50 };
-            public readonly List<string> Textos = new List<string>();
-
-            public Mensagens()
-            {
-                _relogio.Tick += (s, e) =>
-                {
-                    foreach (var janela in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        Textos.Add(string.Join("\n", janela.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                            .Where(campo => campo.FieldType == typeof(string)).Select(campo => campo.GetValue(janela))));
-                        janela.Close();
-                    }
-                };
-                _relogio.Start();
-            }
-
-            public void Dispose() => _relogio.Dispose();
-        }
 
         private static string[] Linhas(PastaTemporaria pasta, string arquivo) =>
             pasta.Ler(@"C:\QUAREZO\OUTROS\" + arquivo).TrimEnd().Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
@@ -52,12 +19,12 @@ namespace Quarezo.Testes
         public void SpedGeraOsArquivosDaEscritaFiscal()
         {
             using (var pasta = new PastaTemporaria())
-            using (var mensagens = new Mensagens())
+            using (var mensagens = new CaixasDeMensagem())
             {
-                // Clarion.SpedGerarArquivosQuarezo, duas vezes: as listas do SPED (C420 inclusive)
-                // comecam vazias a cada arquivo.
-                SpedTransacoes.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa);
-                SpedTransacoes.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa);
+                // Duas vezes: as listas do SPED (C420 inclusive) comecam vazias a cada arquivo.
+                var clarion = new Clarion();
+                Assert.True(clarion.SpedGerarArquivosQuarezo(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa));
+                Assert.True(clarion.SpedGerarArquivosQuarezo(PastaTemporaria.Dados("integracoes/sped.txt"), Empresa));
 
                 Assert.Empty(mensagens.Textos);
                 Assert.Contains("|00012345678909|F|JOSE DA SILVA ", Linhas(pasta, "CLIENTE.TXT")[1]);
@@ -98,12 +65,12 @@ namespace Quarezo.Testes
         public void SpedDeOutraEmpresaAvisaEApagaOsArquivos()
         {
             using (var pasta = new PastaTemporaria())
-            using (var mensagens = new Mensagens())
+            using (var mensagens = new CaixasDeMensagem())
             {
                 File.WriteAllText(@"C:\QUAREZO\OUTROS\CLIENTE.TXT", "CLI");
                 File.WriteAllText(@"C:\QUAREZO\OUTROS\SAIDA.TXT", "SNFS");
 
-                SpedTransacoes.Arquivos.Sped(PastaTemporaria.Dados("integracoes/sped.txt"), "99999999000199");
+                new Clarion().SpedGerarArquivosQuarezo(PastaTemporaria.Dados("integracoes/sped.txt"), "99999999000199");
 
                 Assert.Contains("O arquivo selecionado pertence a empresa:\nEMPRESA MODELO LTDA", Assert.Single(mensagens.Textos));
                 Assert.Empty(Directory.GetFiles(pasta.Caminho));
@@ -114,17 +81,17 @@ namespace Quarezo.Testes
         public void SacExportaUmaLinhaPorClienteAdicionado()
         {
             using (var pasta = new PastaTemporaria())
-            using (var mensagens = new Mensagens())
+            using (var mensagens = new CaixasDeMensagem())
             {
-                // Clarion.SacAdicionarEscritaClientes cria um objeto a cada chamada, e
-                // Clarion.SacExportarEscritaClientes outro.
-                new FavorecidosClientes().Adicionar("1", "J", "CLIENTE UM", "RUA 1", "CENTRO", "01001000", "SAO PAULO", "SP", "11222333000181", "123",
+                // Cada chamada cria o seu objeto: as linhas ficam fora dele.
+                var clarion = new Clarion();
+                clarion.SacAdicionarEscritaClientes("1", "J", "CLIENTE UM", "RUA 1", "CENTRO", "01001000", "SAO PAULO", "SP", "11222333000181", "123",
                     "3550308", "1133334444", "000001", "S", "", "", "01058", "10", "");
-                new FavorecidosClientes().Adicionar("1", "F", "CLIENTE DOIS", "RUA 2", "CENTRO", "01001000", "SAO PAULO", "SP", "12345678909", "",
+                clarion.SacAdicionarEscritaClientes("1", "F", "CLIENTE DOIS", "RUA 2", "CENTRO", "01001000", "SAO PAULO", "SP", "12345678909", "",
                     "3550308", "", "000002", "N", "", "", "01058", "20", "SALA 3");
-                new FavorecidosClientes().Gerar();
+                clarion.SacExportarEscritaClientes();
 
-                Assert.Equal(new[] { "CLIENTE UM", "CLIENTE DOIS", "2" }, mensagens.Textos.Select(t => t.Split('\n')[0]));
+                Assert.Equal(new[] { "CLIENTE UM", "CLIENTE DOIS", "2" }, mensagens.Textos);
                 var linhas = Linhas(pasta, "CLIENTE.TXT");
                 Assert.Equal(3, linhas.Length);
                 Assert.StartsWith("1     |12345678909   |F|CLIENTE DOIS ", linhas[1]);
@@ -132,23 +99,18 @@ namespace Quarezo.Testes
             }
         }
 
-        private static void GerarXmlNFe(string documento, params string[] arquivos)
-        {
-            // Clarion.XmlNFe2TxtIdentificarEmpresa, XmlNFe2TxtAdicionarArquivo e XmlNFe2TxtGerarArquivos.
-            ArquivosXMLs.DoctoEmpresa = documento;
-            foreach (var arquivo in arquivos)
-                ArquivosXMLs.Arquivos.Add(PastaTemporaria.Dados("integracoes/" + arquivo));
-            Arquivos.Gerar();
-        }
-
         [Fact]
         public void XmlNFeGeraOsArquivosDaEntradaEDaSaida()
         {
             using (var pasta = new PastaTemporaria())
+            using (var mensagens = new CaixasDeMensagem())
             {
-                GerarXmlNFe(Empresa, "entrada-nfe.xml", "saida-nfe.xml");
-                Assert.Equal(2, ArquivosXMLs.Arquivos.Count);
-                ArquivosXMLs.Arquivos.Clear();
+                var clarion = new Clarion();
+                clarion.XmlNFe2TxtIdentificarEmpresa(Empresa);
+                clarion.XmlNFe2TxtAdicionarArquivo(PastaTemporaria.Dados("integracoes/entrada-nfe.xml"));
+                clarion.XmlNFe2TxtAdicionarArquivo(PastaTemporaria.Dados("integracoes/saida-nfe.xml"));
+                clarion.XmlNFe2TxtGerarArquivos();
+                Assert.Equal(new[] { Empresa }, mensagens.Textos);
 
                 // O emitente da entrada e o destinatario da saida.
                 Assert.Contains("|44555666000199|      |J|FORNECEDORA DE PECAS SA ", Linhas(pasta, "FORNECEDOR.TXT")[1]);
@@ -190,9 +152,12 @@ namespace Quarezo.Testes
         {
             using (var pasta = new PastaTemporaria())
             {
-                GerarXmlNFe("55666777000188", "entrada-nfe.xml");
+                // A nota que sai da lista nao vai para Importados.
+                Directory.CreateDirectory("xml");
+                File.Copy(PastaTemporaria.Dados("integracoes/entrada-nfe.xml"), "xml/entrada-nfe.xml");
+                new Clarion().XmlNFe2TxtAdicionarGerarDiretorio("55666777000188", "xml");
 
-                Assert.Empty(ArquivosXMLs.Arquivos);
+                Assert.True(File.Exists("xml/entrada-nfe.xml"));
                 Assert.Equal(new[] { "SNFE" }, Linhas(pasta, "ENTRADA.TXT"));
                 Assert.Equal(new[] { "FOR" }, Linhas(pasta, "FORNECEDOR.TXT"));
             }

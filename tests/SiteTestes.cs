@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using Ionic.Zip;
 using MySql.Data.MySqlClient;
-using Quarezo.Recursos.Aplicativos.BackupRestore;
-using Quarezo.Recursos.Web.Site;
 using Xunit;
 
 namespace Quarezo.Testes
@@ -65,36 +62,6 @@ namespace Quarezo.Testes
             }
         }
 
-        /// <summary>
-        /// Fecha, a partir do teste, as caixas de mensagem (contando-as) e, quando ha leitor, a
-        /// janela de situacao do cliente, entregando-a antes ao leitor.
-        /// </summary>
-        private sealed class FecharJanelas : IDisposable
-        {
-            private readonly Timer _relogio = new Timer { Interval = 200 };
-            public int Mensagens;
-
-            public FecharJanelas(Action<SituacaoClientes> leitor = null)
-            {
-                _relogio.Tick += (s, e) =>
-                {
-                    foreach (var janela in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    {
-                        if (janela.GetType().Name.Contains("MessageBox"))
-                            Mensagens++;
-                        else if (leitor != null && janela is SituacaoClientes)
-                            leitor((SituacaoClientes)janela);
-                        else
-                            continue;
-                        janela.Close();
-                    }
-                };
-                _relogio.Start();
-            }
-
-            public void Dispose() => _relogio.Dispose();
-        }
-
         [Fact]
         public void BaixarParcelaNovoInsereOMesESenhaAtualizaAsSenhas()
         {
@@ -102,8 +69,9 @@ namespace Quarezo.Testes
             {
                 PrepararCliente(811, false);
 
-                new AdmSite().BaixarParcela(811, Ano, 5, Ano + "-05-10", "150.00", "", "", "http://nfse.example/5", "Novo", "EMPR0005", "CONT0005");
-                new AdmSite().BaixarParcela(811, Ano, 5, Ano + "-05-10", "150.00", "", "", "", "Senha", "EMPRNOVA", "CONTNOVA");
+                var site = new Clarion.Site();
+                site.BaixarParcela(811, Ano, 5, Ano + "-05-10", "150.00", "", "", "http://nfse.example/5", "Novo", "EMPR0005", "CONT0005");
+                site.BaixarParcela(811, Ano, 5, Ano + "-05-10", "150.00", "", "", "", "Senha", "EMPRNOVA", "CONTNOVA");
 
                 var parcela = Parcela(811, 5);
                 Assert.Equal(new DateTime(Ano, 5, 10), parcela["vencimento"]);
@@ -121,9 +89,10 @@ namespace Quarezo.Testes
             {
                 PrepararCliente(812, true);
 
-                Assert.Equal("CONT0004EMPR0004", new Informacoes().Obter("Senha", "812", Cnpj, Ano.ToString(), "4"));
-                Assert.Equal("http://nfse.example/nota?n=4", new Informacoes().Obter("NFSe", "812", Cnpj, Ano.ToString(), "4"));
-                Assert.Equal("Bloqueado", new Informacoes().Obter("NFSe", "812", Cnpj, Ano.ToString(), "3"));
+                var clarion = new Clarion();
+                Assert.Equal("CONT0004EMPR0004", clarion.SiteInformacoes("Senha", "812", Cnpj, Ano.ToString(), "4"));
+                Assert.Equal("http://nfse.example/nota?n=4", clarion.SiteInformacoes("NFSe", "812", Cnpj, Ano.ToString(), "4"));
+                Assert.Equal("Bloqueado", clarion.SiteInformacoes("NFSe", "812", Cnpj, Ano.ToString(), "3"));
             }
         }
 
@@ -131,12 +100,12 @@ namespace Quarezo.Testes
         public void SiteInformacoesComCpfQueNaoEDoClienteAvisaEDevolveErro()
         {
             using (new ServidorWeb())
-            using (var janelas = new FecharJanelas())
+            using (var mensagens = new CaixasDeMensagem())
             {
                 PrepararCliente(813, true);
 
-                Assert.Equal("Erro", new Informacoes().Obter("Senha", "813", "123.456.789-09", Ano.ToString(), "4"));
-                Assert.Equal(1, janelas.Mensagens);
+                Assert.Equal("Erro", new Clarion().SiteInformacoes("Senha", "813", "123.456.789-09", Ano.ToString(), "4"));
+                Assert.Single(mensagens.Textos);
             }
         }
 
@@ -147,14 +116,14 @@ namespace Quarezo.Testes
             {
                 PrepararCliente(814, true);
                 var textos = new Dictionary<string, string>();
-                using (var janelas = new FecharJanelas(f =>
+                using (var mensagens = new CaixasDeMensagem(f =>
                 {
                     foreach (var nome in new[] { "lblTitulo", "lblDocumento", "lblVencimento03", "lblValor03", "lblSenhaContabil03", "lblVencimento04", "lblValor04", "lblSenhaEmpresarial04", "lblVencimento05" })
                         textos[nome] = f.Controls.Find(nome, true)[0].Text;
                 }))
                 {
-                    new SituacaoClientes("814", Cnpj).ShowDialog();
-                    Assert.Equal(0, janelas.Mensagens);
+                    new Clarion().SituacaoCliente("814", Cnpj);
+                    Assert.Empty(mensagens.Textos);
                 }
 
                 Assert.Equal("CLIENTE TESTE LTDA", textos["lblTitulo"]);
@@ -173,7 +142,7 @@ namespace Quarezo.Testes
         public void BackupGravaZipComOBancoEOsArquivosEscolhidos()
         {
             using (var pasta = new PastaTemporaria())
-            using (var janelas = new FecharJanelas())
+            using (var mensagens = new CaixasDeMensagem())
             {
                 PrepararCliente(815, true);
                 Directory.CreateDirectory("dados/sub");
@@ -181,12 +150,12 @@ namespace Quarezo.Testes
                 File.WriteAllText("dados/a.tps", "a");
                 File.WriteAllText("dados/b.txt", "b");
                 File.WriteAllText("dados/sub/c.tps", "c");
-                Arquivos.Nomes.Add("avulso.txt");
-                Extensoes.Coringas.Add(new Extensao { Local = "dados", Coringa = "*.tps", SubPasta = true });
+                var clarion = new Clarion();
+                clarion.BackupAdicionarArquivo("avulso.txt");
+                clarion.BackupAdicionarDiretorio("dados", "*.tps", true);
+                clarion.BackupExecutar(Banco["servidor"], Banco["banco"], Banco["usuario"], Banco["senha"], "backup.zip");
 
-                new Backup(Banco["servidor"], Banco["banco"], Banco["usuario"], Banco["senha"], "backup.zip").ShowDialog();
-
-                Assert.Equal(1, janelas.Mensagens);
+                Assert.StartsWith("Backup concluído com sucesso", Assert.Single(mensagens.Textos));
                 using (var zip = ZipFile.Read("backup.zip"))
                 {
                     Assert.Equal(new[] { "avulso.txt", "dados/a.tps", "dados/sub/c.tps", Banco["banco"] + ".sql" }, zip.EntryFileNames.OrderBy(n => n, StringComparer.Ordinal));
