@@ -30,6 +30,24 @@ namespace Quarezo.Testes
 
         public string Ler(string nome) => File.ReadAllText(Path.Combine(Caminho, nome), Encoding.Default);
 
+        /// <summary>Roda com o mono um programa da pasta dos testes nesta pasta e devolve o que ele escreveu.</summary>
+        public string Executar(string programa, string argumentos)
+        {
+            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
+            var inicio = new ProcessStartInfo("mono", "\"" + exe + "\" " + argumentos)
+            {
+                WorkingDirectory = Caminho,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (var p = Process.Start(inicio))
+            {
+                var saida = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return saida;
+            }
+        }
+
         public void Dispose()
         {
             Environment.CurrentDirectory = _anterior;
@@ -62,6 +80,23 @@ namespace Quarezo.Testes
             var proxy = "http://127.0.0.1:" + porta;
             Environment.SetEnvironmentVariable("http_proxy", proxy);
             System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy(proxy);
+        }
+
+        /// <summary>Quando a janela do captcha (NetUtils.Form1) abre, digita o captcha fixo e clica OK.</summary>
+        public static Timer ResponderCaptcha()
+        {
+            var relogio = new Timer { Interval = 100 };
+            relogio.Tick += (s, e) =>
+            {
+                var janela = Application.OpenForms.OfType<NetUtils.Form1>().FirstOrDefault(f => f.Visible);
+                if (janela == null)
+                    return;
+                relogio.Stop();
+                janela.Controls.OfType<TextBox>().First().Text = CaptchaFixo;
+                janela.Controls.OfType<Button>().First().PerformClick();
+            };
+            relogio.Start();
+            return relogio;
         }
 
         public void Dispose()

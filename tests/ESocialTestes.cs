@@ -76,27 +76,15 @@ namespace Quarezo.Testes
         private const string Cpf = "11144477735";
         private readonly CertificadoTeste _certificado;
         private readonly Clarion _clarion = new Clarion();
-        private readonly Timer _relogio = new Timer { Interval = 100 };
-        private string _mensagem;
+        private readonly CaixasDeMensagem _mensagens = new CaixasDeMensagem();
 
         public ESocialTestes(CertificadoTeste certificado)
         {
             _certificado = certificado;
             _clarion.eSocial_Informar_Certificado(CertificadoTeste.Titular);
-            // Fecha a caixa de mensagem que uma chamada abrir e guarda o texto dela
-            _relogio.Tick += (origem, evento) =>
-            {
-                foreach (var janela in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    _mensagem = string.Join("\n", janela.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(campo => campo.FieldType == typeof(string)).Select(campo => campo.GetValue(janela)));
-                    janela.Close();
-                }
-            };
-            _relogio.Start();
         }
 
-        public void Dispose() => _relogio.Dispose();
+        public void Dispose() => _mensagens.Dispose();
 
         /// <summary>Confere a assinatura com o certificado informado e devolve o documento.</summary>
         private XmlDocument Assinado(string arquivo, string tagEvento, string id)
@@ -245,9 +233,9 @@ namespace Quarezo.Testes
         {
             Assert.True(_clarion.eSocial_S1000_DadosEnvio("Inclusão", "ID1", "S.01.00.00", 2, 2, 1, "1.0", 1, Cnpj));
             Assert.False(_clarion.eSocial_S1000_Contato("FULANO", "11144477736", "", "", "", ""));
-            Assert.Contains("Número de CPF (11144477736) inválido", _mensagem);
+            Assert.Contains("Número de CPF (11144477736) inválido", _mensagens.Textos.Last());
             Assert.False(_clarion.eSocial_S1000_SoftwareHouse("11222333000182", "QUAREZO", "", "", "", "SP", ""));
-            Assert.Contains("Número de CNPJ (11222333000182) inválido", _mensagem);
+            Assert.Contains("Número de CNPJ (11222333000182) inválido", _mensagens.Textos.Last());
         }
     }
 }

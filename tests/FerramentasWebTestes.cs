@@ -1,7 +1,5 @@
 using System.IO;
-using System.Linq;
 using System.Text;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Quarezo.Testes
@@ -49,18 +47,8 @@ namespace Quarezo.Testes
         public void ObterDadosPeloCnpjDevolveALinhaDaEmpresa()
         {
             using (new ServidorWeb())
-            using (var relogio = new Timer { Interval = 100 })
+            using (ServidorWeb.ResponderCaptcha())
             {
-                relogio.Tick += (s, e) =>
-                {
-                    var janela = Application.OpenForms.OfType<Recursos.Web.CNPJ.BrowseReceitaCNPJ>().FirstOrDefault(f => f.Visible);
-                    if (janela == null)
-                        return;
-                    relogio.Stop();
-                    janela.Controls.OfType<TextBox>().First().Text = ServidorWeb.CaptchaFixo;
-                    janela.Controls.OfType<Button>().First().PerformClick();
-                };
-                relogio.Start();
                 Assert.StartsWith("1J|MATRIZ    |01/02/2003|EMITENTE EXEMPLO LTDA", new Clarion().ObterDadosPeloCnpj("12345678000195"));
             }
         }

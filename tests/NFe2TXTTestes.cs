@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using Xunit;
 
@@ -7,23 +6,6 @@ namespace Quarezo.Testes
     public class NFe2TXTTestes
     {
         private const string Chave = "35100512345678000195550010000012341123456780";
-
-        private static string Executar(string pasta, params string[] args)
-        {
-            var exe = typeof(NFe2TXT.WriteLayout).Assembly.Location;
-            var inicio = new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args))
-            {
-                WorkingDirectory = pasta,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            };
-            using (var p = Process.Start(inicio))
-            {
-                var saida = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return saida;
-            }
-        }
 
         private static void PrepararPastaXml(PastaTemporaria pasta, string nome)
         {
@@ -39,7 +21,7 @@ namespace Quarezo.Testes
                 PrepararPastaXml(pasta, Chave + "-nfe.xml");
                 File.WriteAllText(Path.Combine(pasta.Caminho, @"C:\QUAREZO\OUTROS\NFE-CONTROLE.TXT"), "");
 
-                var console = Executar(pasta.Caminho, "1", "000123", "xml");
+                var console = pasta.Executar("NFe2TXT.exe", "1 000123 xml");
 
                 Assert.DoesNotContain("[ERRO]", console);
                 var saida = pasta.Ler(@"C:\QUAREZO\Outros\saida.txt").Split('\n')[1];
@@ -68,7 +50,7 @@ namespace Quarezo.Testes
                 PrepararPastaXml(pasta, "curta.xml");
                 File.WriteAllText(Path.Combine(pasta.Caminho, @"C:\QUAREZO\OUTROS\NFE-CONTROLE.TXT"), Chave + "\r\n");
 
-                var console = Executar(pasta.Caminho, "1", "000123", "xml");
+                var console = pasta.Executar("NFe2TXT.exe", "1 000123 xml");
 
                 Assert.Contains("[ERRO]", console);
                 Assert.Contains(Chave, pasta.Ler(@"C:\QUAREZO\Outros\saida.txt"));

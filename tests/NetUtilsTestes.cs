@@ -1,5 +1,3 @@
-using System.Linq;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Quarezo.Testes
@@ -12,26 +10,9 @@ namespace Quarezo.Testes
         private const string Chave = "35100512345678000195550010000012341123456780";
         private const string ChaveDestinatarioCpf = "35100611222333000181550010000000771876543212";
 
-        /// <summary>Quando a janela do captcha abre, digita o captcha fixo do stand-in e clica OK.</summary>
-        private static Timer ResponderCaptcha()
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var janela = Application.OpenForms.OfType<NetUtils.Form1>().FirstOrDefault(f => f.Visible);
-                if (janela == null)
-                    return;
-                timer.Stop();
-                janela.Controls.OfType<TextBox>().First().Text = ServidorWeb.CaptchaFixo;
-                janela.Controls.OfType<Button>().First().PerformClick();
-            };
-            timer.Start();
-            return timer;
-        }
-
         private static string Baixar(System.Func<NetUtils.Download, string> chamada)
         {
-            using (ResponderCaptcha())
+            using (ServidorWeb.ResponderCaptcha())
                 return chamada(new NetUtils.Download());
         }
 

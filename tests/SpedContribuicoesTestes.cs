@@ -19,7 +19,7 @@ namespace Quarezo.Testes
         {
             using (var pasta = new PastaTemporaria())
             {
-                var console = SpedFiscalTestes.ExecutarRoteiro(pasta.Caminho, "sped/contribuicoes.txt");
+                var console = pasta.Executar("ClarionHost.exe", "\"" + PastaTemporaria.Dados("sped/contribuicoes.txt") + "\"");
 
                 Assert.DoesNotContain("Exception", console);
                 var linhas = File.ReadAllLines(Path.Combine(pasta.Caminho, "sped-contribuicoes.txt"), Encoding.GetEncoding(1252));
