@@ -23,9 +23,13 @@ namespace ClarionHost
         [STAThread]
         static int Main(string[] args)
         {
-            var relogio = new Timer { Interval = 200 };
-            relogio.Tick += (s, e) => ConfirmarMensagens();
-            relogio.Start();
+            // Sem tela (Linux sem DISPLAY) nao ha caixa de mensagem a confirmar
+            if (Environment.OSVersion.Platform != PlatformID.Unix || Environment.GetEnvironmentVariable("DISPLAY") != null)
+            {
+                var relogio = new Timer { Interval = 200 };
+                relogio.Tick += (s, e) => ConfirmarMensagens();
+                relogio.Start();
+            }
             var roteiro = args.Length > 0 ? File.ReadAllLines(args[0]) : Console.In.ReadToEnd().Split('\n');
             foreach (var bruta in roteiro)
             {
