@@ -48,58 +48,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes {
                 // O mesmo formato do SPED, "1102" vira "01.10.2"; as duplicatas tiram dele o CFOP.
                 notaentrada.CodigoFiscal = "0" + basecalculo.CFOP.Substring(0, 1) + "." + basecalculo.CFOP.Substring(1, 2) + "." + basecalculo.CFOP.Substring(3, 1);
 
-                decimal vlcalculado = 0;
-                int id = 0;
-
-                foreach (BasesICMS item in basecalculo.BASES)
-                {
-                    vlcalculado += item.ValorBaseCalculo + item.ValorIsentas + item.ValorOutras;
-
-                    id += 1;
-                    switch (id)
-                    {
-                        case 1:
-                            notaentrada.PerceBaseReduz1 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS = item.ValorOutras.ToString();
-                            break;
-                        case 2:
-                            notaentrada.PerceBaseReduz2 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS2 = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS2 = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado2 = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS2 = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS2 = item.ValorOutras.ToString();
-                            break;
-                        case 3:
-                            notaentrada.PerceBaseReduz3 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS3 = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS3 = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado3 = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS3 = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS3 = item.ValorOutras.ToString();
-                            break;
-                        case 4:
-                            notaentrada.PerceBaseReduz4 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS4 = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS4 = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado4 = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS4 = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS4 = item.ValorOutras.ToString();
-                            break;
-                        case 5:
-                            notaentrada.PerceBaseReduz5 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS5 = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS5 = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado5 = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS5 = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS5 = item.ValorOutras.ToString();
-                            break;
-                    }
-                }
+                decimal vlcalculado = Sped.Transacoes.RegistroC100ParaNotasEntradas.DistribuirBases(notaentrada, basecalculo);
 
                 if (vlcalculado == 0)
                 {

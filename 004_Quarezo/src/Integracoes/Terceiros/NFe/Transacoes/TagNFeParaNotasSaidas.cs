@@ -51,58 +51,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                 // O mesmo formato do SPED, "5102" vira "05.10.2"; as duplicatas tiram dele o CFOP.
                 ns.CodigoFiscal = "0" + basecalculo.CFOP.Substring(0, 1) + "." + basecalculo.CFOP.Substring(1, 2) + "." + basecalculo.CFOP.Substring(3, 1);
 
-                decimal vlBASECALCULO = 0;
-                int x = 0;
-
-                foreach (BasesICMS bases in basecalculo.BASES)
-                {
-                    vlBASECALCULO += bases.ValorBaseCalculo + bases.ValorIsentas + bases.ValorOutras;
-
-                    x++;
-                    switch (x)
-                    {
-                        case 1:
-                            ns.PerceBaseReduz1 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS = bases.ValorOutras.ToString();
-                            break;
-                        case 2:
-                            ns.PerceBaseReduz2 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS2 = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS2 = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO2 = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS2 = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS2 = bases.ValorOutras.ToString();
-                            break;
-                        case 3:
-                            ns.PerceBaseReduz3 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS3 = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS3 = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO3 = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS3 = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS3 = bases.ValorOutras.ToString();
-                            break;
-                        case 4:
-                            ns.PerceBaseReduz4 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS4 = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS4 = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO4 = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS4 = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS4 = bases.ValorOutras.ToString();
-                            break;
-                        case 5:
-                            ns.PerceBaseReduz5 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS5 = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS5 = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO5 = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS5 = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS5 = bases.ValorOutras.ToString();
-                            break;
-                    }
-                }
+                decimal vlBASECALCULO = Sped.Transacoes.RegistroC100ParaNotasSaidas.DistribuirBases(ns, basecalculo);
 
                 if (vlBASECALCULO == 0)
                 {

@@ -118,60 +118,7 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
 
                 notaentrada.ICMSRetido = "";
 
-                int id = 0;
-                decimal vlcalculado = 0;
-
-                // Only the first five bases fill the numbered ICMS field groups 1 to 5; any later
-                // bases still add to vlcalculado but have no field group.
-                foreach (var item in basecalculo.BASES)
-                {
-                    vlcalculado += item.ValorBaseCalculo + item.ValorIsentas + item.ValorOutras;
-
-                    id += 1;
-                    switch (id)
-                    {
-                        case 1:
-                            notaentrada.PerceBaseReduz1 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS = item.ValorOutras.ToString();
-                            break;
-                        case 2:
-                            notaentrada.PerceBaseReduz2 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS2 = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS2 = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado2 = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS2 = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS2 = item.ValorOutras.ToString();
-                            break;
-                        case 3:
-                            notaentrada.PerceBaseReduz3 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS3 = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS3 = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado3 = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS3 = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS3 = item.ValorOutras.ToString();
-                            break;
-                        case 4:
-                            notaentrada.PerceBaseReduz4 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS4 = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS4 = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado4 = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS4 = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS4 = item.ValorOutras.ToString();
-                            break;
-                        case 5:
-                            notaentrada.PerceBaseReduz5 = item.PercentualReducao.ToString();
-                            notaentrada.BaseCalculoICMS5 = item.ValorBaseCalculo.ToString();
-                            notaentrada.AliquotaICMS5 = item.PercentualICMS.ToString();
-                            notaentrada.ValorICMSCreditado5 = item.ValorICMS.ToString();
-                            notaentrada.ValorIsentaICMS5 = item.ValorIsentas.ToString();
-                            notaentrada.ValorOutrasICMS5 = item.ValorOutras.ToString();
-                            break;
-                    }
-                }
+                decimal vlcalculado = DistribuirBases(notaentrada, basecalculo);
 
                 // When all bases are zero, the header VL_DOC stands in, so the document value is
                 // not reported as only ICMS-ST plus IPI.
@@ -431,6 +378,69 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
             }
             // Cleared again afterwards so the intermediate bases do not outlive this transfer.
             BasesCalculos.Registros.Clear();
+        }
+
+        /// <summary>
+        /// Preenche os grupos numerados de ICMS da nota com as bases e devolve o total das bases.
+        /// </summary>
+        internal static decimal DistribuirBases(NotaEntrada notaentrada, BaseCalculo basecalculo)
+        {
+            int id = 0;
+            decimal vlcalculado = 0;
+
+            // Only the first five bases fill the numbered ICMS field groups 1 to 5; any later
+            // bases still add to vlcalculado but have no field group.
+            foreach (var item in basecalculo.BASES)
+            {
+                vlcalculado += item.ValorBaseCalculo + item.ValorIsentas + item.ValorOutras;
+
+                id += 1;
+                switch (id)
+                {
+                    case 1:
+                        notaentrada.PerceBaseReduz1 = item.PercentualReducao.ToString();
+                        notaentrada.BaseCalculoICMS = item.ValorBaseCalculo.ToString();
+                        notaentrada.AliquotaICMS = item.PercentualICMS.ToString();
+                        notaentrada.ValorICMSCreditado = item.ValorICMS.ToString();
+                        notaentrada.ValorIsentaICMS = item.ValorIsentas.ToString();
+                        notaentrada.ValorOutrasICMS = item.ValorOutras.ToString();
+                        break;
+                    case 2:
+                        notaentrada.PerceBaseReduz2 = item.PercentualReducao.ToString();
+                        notaentrada.BaseCalculoICMS2 = item.ValorBaseCalculo.ToString();
+                        notaentrada.AliquotaICMS2 = item.PercentualICMS.ToString();
+                        notaentrada.ValorICMSCreditado2 = item.ValorICMS.ToString();
+                        notaentrada.ValorIsentaICMS2 = item.ValorIsentas.ToString();
+                        notaentrada.ValorOutrasICMS2 = item.ValorOutras.ToString();
+                        break;
+                    case 3:
+                        notaentrada.PerceBaseReduz3 = item.PercentualReducao.ToString();
+                        notaentrada.BaseCalculoICMS3 = item.ValorBaseCalculo.ToString();
+                        notaentrada.AliquotaICMS3 = item.PercentualICMS.ToString();
+                        notaentrada.ValorICMSCreditado3 = item.ValorICMS.ToString();
+                        notaentrada.ValorIsentaICMS3 = item.ValorIsentas.ToString();
+                        notaentrada.ValorOutrasICMS3 = item.ValorOutras.ToString();
+                        break;
+                    case 4:
+                        notaentrada.PerceBaseReduz4 = item.PercentualReducao.ToString();
+                        notaentrada.BaseCalculoICMS4 = item.ValorBaseCalculo.ToString();
+                        notaentrada.AliquotaICMS4 = item.PercentualICMS.ToString();
+                        notaentrada.ValorICMSCreditado4 = item.ValorICMS.ToString();
+                        notaentrada.ValorIsentaICMS4 = item.ValorIsentas.ToString();
+                        notaentrada.ValorOutrasICMS4 = item.ValorOutras.ToString();
+                        break;
+                    case 5:
+                        notaentrada.PerceBaseReduz5 = item.PercentualReducao.ToString();
+                        notaentrada.BaseCalculoICMS5 = item.ValorBaseCalculo.ToString();
+                        notaentrada.AliquotaICMS5 = item.PercentualICMS.ToString();
+                        notaentrada.ValorICMSCreditado5 = item.ValorICMS.ToString();
+                        notaentrada.ValorIsentaICMS5 = item.ValorIsentas.ToString();
+                        notaentrada.ValorOutrasICMS5 = item.ValorOutras.ToString();
+                        break;
+                }
+            }
+
+            return vlcalculado;
         }
     }
 }

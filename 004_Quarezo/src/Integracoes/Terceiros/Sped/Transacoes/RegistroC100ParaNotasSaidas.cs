@@ -119,64 +119,7 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                 ns.ValorSubstTribut = basecalculo.ValorICMSST.ToString();
                 ns.ICMSRETIDO = "0";
 
-                int x = 0;
-
-                decimal vlBASECALCULO = 0;
-
-                // Up to five ICMS bases fill the numbered field groups, while the total counts
-                // every base. A sixth or later base adds to the total but gets no fields of its
-                // own.
-                foreach (BasesICMS bases in basecalculo.BASES)
-                {
-                    vlBASECALCULO += bases.ValorBaseCalculo + bases.ValorIsentas + bases.ValorOutras;
-
-                    x++;
-
-                    switch (x)
-                    {
-                        case 1:
-                            ns.PerceBaseReduz1 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS = bases.ValorOutras.ToString();
-                            break;
-                        case 2:
-                            ns.PerceBaseReduz2 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS2 = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS2 = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO2 = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS2 = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS2 = bases.ValorOutras.ToString();
-                            break;
-                        case 3:
-                            ns.PerceBaseReduz3 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS3 = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS3 = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO3 = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS3 = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS3 = bases.ValorOutras.ToString();
-                            break;
-                        case 4:
-                            ns.PerceBaseReduz4 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS4 = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS4 = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO4 = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS4 = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS4 = bases.ValorOutras.ToString();
-                            break;
-                        case 5:
-                            ns.PerceBaseReduz5 = bases.PercentualReducao.ToString();
-                            ns.BaseCalculoICMS5 = bases.ValorBaseCalculo.ToString();
-                            ns.AliquotaICMS5 = bases.PercentualICMS.ToString();
-                            ns.ValorICMSDEBITADO5 = bases.ValorICMS.ToString();
-                            ns.ValorIsentasICMS5 = bases.ValorIsentas.ToString();
-                            ns.ValorOutrasICMS5 = bases.ValorOutras.ToString();
-                            break;
-                    }
-
-                }
+                decimal vlBASECALCULO = DistribuirBases(ns, basecalculo);
 
                 // If every base sums to zero, the total falls back to the document's VL_DOC,
                 // except for situation "08", which re-sums the fields already filled in.
@@ -357,6 +300,72 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
 
                 NotasSaidas.Registros.Add(ns);
             }
+        }
+
+        /// <summary>
+        /// Preenche os grupos numerados de ICMS da nota com as bases e devolve o total das bases.
+        /// </summary>
+        internal static decimal DistribuirBases(NotaSaida ns, BaseCalculo basecalculo)
+        {
+            int x = 0;
+            decimal vlBASECALCULO = 0;
+
+            // Up to five ICMS bases fill the numbered field groups, while the total counts
+            // every base. A sixth or later base adds to the total but gets no fields of its
+            // own.
+            foreach (BasesICMS bases in basecalculo.BASES)
+            {
+                vlBASECALCULO += bases.ValorBaseCalculo + bases.ValorIsentas + bases.ValorOutras;
+
+                x++;
+
+                switch (x)
+                {
+                    case 1:
+                        ns.PerceBaseReduz1 = bases.PercentualReducao.ToString();
+                        ns.BaseCalculoICMS = bases.ValorBaseCalculo.ToString();
+                        ns.AliquotaICMS = bases.PercentualICMS.ToString();
+                        ns.ValorICMSDEBITADO = bases.ValorICMS.ToString();
+                        ns.ValorIsentasICMS = bases.ValorIsentas.ToString();
+                        ns.ValorOutrasICMS = bases.ValorOutras.ToString();
+                        break;
+                    case 2:
+                        ns.PerceBaseReduz2 = bases.PercentualReducao.ToString();
+                        ns.BaseCalculoICMS2 = bases.ValorBaseCalculo.ToString();
+                        ns.AliquotaICMS2 = bases.PercentualICMS.ToString();
+                        ns.ValorICMSDEBITADO2 = bases.ValorICMS.ToString();
+                        ns.ValorIsentasICMS2 = bases.ValorIsentas.ToString();
+                        ns.ValorOutrasICMS2 = bases.ValorOutras.ToString();
+                        break;
+                    case 3:
+                        ns.PerceBaseReduz3 = bases.PercentualReducao.ToString();
+                        ns.BaseCalculoICMS3 = bases.ValorBaseCalculo.ToString();
+                        ns.AliquotaICMS3 = bases.PercentualICMS.ToString();
+                        ns.ValorICMSDEBITADO3 = bases.ValorICMS.ToString();
+                        ns.ValorIsentasICMS3 = bases.ValorIsentas.ToString();
+                        ns.ValorOutrasICMS3 = bases.ValorOutras.ToString();
+                        break;
+                    case 4:
+                        ns.PerceBaseReduz4 = bases.PercentualReducao.ToString();
+                        ns.BaseCalculoICMS4 = bases.ValorBaseCalculo.ToString();
+                        ns.AliquotaICMS4 = bases.PercentualICMS.ToString();
+                        ns.ValorICMSDEBITADO4 = bases.ValorICMS.ToString();
+                        ns.ValorIsentasICMS4 = bases.ValorIsentas.ToString();
+                        ns.ValorOutrasICMS4 = bases.ValorOutras.ToString();
+                        break;
+                    case 5:
+                        ns.PerceBaseReduz5 = bases.PercentualReducao.ToString();
+                        ns.BaseCalculoICMS5 = bases.ValorBaseCalculo.ToString();
+                        ns.AliquotaICMS5 = bases.PercentualICMS.ToString();
+                        ns.ValorICMSDEBITADO5 = bases.ValorICMS.ToString();
+                        ns.ValorIsentasICMS5 = bases.ValorIsentas.ToString();
+                        ns.ValorOutrasICMS5 = bases.ValorOutras.ToString();
+                        break;
+                }
+
+            }
+
+            return vlBASECALCULO;
         }
     }
 }
