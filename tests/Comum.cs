@@ -88,7 +88,7 @@ namespace Quarezo.Testes
             var relogio = new Timer { Interval = 100 };
             relogio.Tick += (s, e) =>
             {
-                var janela = Application.OpenForms.OfType<NetUtils.Form1>().FirstOrDefault(f => f.Visible);
+                var janela = Application.OpenForms.OfType<NetUtils.Form1>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (janela == null)
                     return;
                 relogio.Stop();

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Quarezo.Testes
@@ -6,11 +7,30 @@ namespace Quarezo.Testes
     public class NFe2TXTTestes
     {
         private const string Chave = "35100512345678000195550010000012341123456780";
+        public const string ChaveDoisCfops = "35100611222333000181550010000000771876543212";
 
-        private static void PrepararPastaXml(PastaTemporaria pasta, string nome)
+        private static void PrepararPastaXml(PastaTemporaria pasta, string nome, string origem = "nfe/" + Chave + "-nfe.xml")
         {
             Directory.CreateDirectory(Path.Combine(pasta.Caminho, "xml"));
-            File.Copy(PastaTemporaria.Dados("nfe/" + Chave + "-nfe.xml"), Path.Combine(pasta.Caminho, "xml", nome));
+            File.Copy(PastaTemporaria.Dados(origem), Path.Combine(pasta.Caminho, "xml", nome));
+        }
+
+        /// <summary>
+        /// Nota do stand-in do portal: 5102 com bases a 18% e 12%, depois 5405 com um item ICMS 60 (ST retido),
+        /// cliente com CEP 01310-100. Igual pelo XML (J1) e pela pagina do portal (J3).
+        /// </summary>
+        public static void ConferirNotaDoisCfops(PastaTemporaria pasta)
+        {
+            var saidas = pasta.Ler(@"C:\QUAREZO\Outros\saida.txt").Split('\n').Where(l => l.Contains("|000000077|")).ToArray();
+            Assert.Contains("|00000000165,00|000123|05.10.2|", saidas[0]);
+            var segundo = saidas[1].Split('|');
+            Assert.Equal("00000000050,00", segundo[11]);
+            Assert.All(segundo.Skip(19).Take(15), campo => Assert.Equal(0m, decimal.Parse(campo)));
+
+            var itemSt = pasta.Ler(@"C:\QUAREZO\Outros\itemsaida.txt").Split('\n').Single(l => l.Contains("|M030 "));
+            Assert.Contains("|00000000,00|00000040,00|", itemSt);
+            Assert.Contains("|00000007,20|", itemSt);
+            Assert.Contains("|CENTRO                        |01310100|", pasta.Ler(@"C:\QUAREZO\Outros\cliente.txt"));
         }
 
         [Fact]
@@ -38,6 +58,19 @@ namespace Quarezo.Testes
                 Assert.Contains("|10/06/2010|0000000102,62|", duplicatas);
                 Assert.Contains("|10/07/2010|0000000102,63|", duplicatas);
                 Assert.True(File.Exists(Path.Combine(pasta.Caminho, @"xml\Importados\" + Chave + "-nfe.xml")));
+            }
+        }
+
+        [Fact]
+        public void DesdobramentoSemBaseNaoRepeteIcmsDoAnterior()
+        {
+            using (var pasta = new PastaTemporaria())
+            {
+                PrepararPastaXml(pasta, ChaveDoisCfops + "-nfe.xml", "portalnfe/" + ChaveDoisCfops + "-nfe.xml");
+                File.WriteAllText(Path.Combine(pasta.Caminho, @"C:\QUAREZO\OUTROS\NFE-CONTROLE.TXT"), "");
+
+                Assert.DoesNotContain("[ERRO]", pasta.Executar("NFe2TXT.exe", "1 000123 xml"));
+                ConferirNotaDoisCfops(pasta);
             }
         }
 

@@ -8,7 +8,6 @@ namespace Quarezo.Testes
     public class NetUtilsTestes
     {
         private const string Chave = "35100512345678000195550010000012341123456780";
-        private const string ChaveDestinatarioCpf = "35100611222333000181550010000000771876543212";
 
         private static string Baixar(System.Func<NetUtils.Download, string> chamada)
         {
@@ -70,9 +69,10 @@ namespace Quarezo.Testes
             using (var pasta = new PastaTemporaria())
             {
                 Assert.Equal("1|OK", Baixar(d => d.DownloadNFe(Chave, "000123", "1", "")));
-                Assert.Equal("1|OK", Baixar(d => d.DownloadNFe(ChaveDestinatarioCpf, "000123", "1", "")));
+                Assert.Equal("1|OK", Baixar(d => d.DownloadNFe(NFe2TXTTestes.ChaveDoisCfops, "000123", "1", "")));
 
                 Assert.Contains("12345678909", pasta.Ler(@"C:\QUAREZO\Outros\cliente.txt"));
+                NFe2TXTTestes.ConferirNotaDoisCfops(pasta);
             }
         }
     }

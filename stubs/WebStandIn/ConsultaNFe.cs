@@ -17,7 +17,7 @@ namespace WebStandIn
             { "10", new[] { "Base de Cálculo do ICMS Normal", "vBC", "Alíquota ICMS Normal ", "pICMS", "Valor do ICMS Normal", "vICMS",
                 "Base de Cálculo do ICMS ST", "vBCST", "Alíquota do ICMS ST", "pICMSST", "Valor do ICMS ST ", "vICMSST" } },
             { "20", new[] { "Base de Cálculo", "vBC", "Alíquota", "pICMS", "Valor", "vICMS" } },
-            { "60", new[] { "Valor da BC do ICMS ST", "vBCST", "Valor do ICMS ST", "vICMSST" } },
+            { "60", new[] { "Valor da BC do ICMS ST", "vBCSTRet", "Valor do ICMS ST", "vICMSSTRet" } },
             { "70", new[] { "Percentual Redução de BC do ICMS Normal ", "pRedBC", "Base de Cálculo", "vBC", "Alíquota", "pICMS", "Valor", "vICMS",
                 "Percentual da Redução de BC do ICMS ST", "pRedBCST", "Percentual da Margen de Valor Adicionado do ICMS ST", "pMVAST",
                 "Valor da BC do ICMS ST", "vBCST", "Alíquota do Imposto do ICMS ST", "pICMSST", "Valor do ICMS ST", "vICMSST" } },

@@ -470,6 +470,10 @@ namespace NFe2TXT
                         codigofiscal = desdobramento.CFOP.ToString();
                         valordocumento = 0;
                         outrasicms = 0;
+                        bcicms = bcicms2 = bcicms3 = bcicms4 = bcicms5 = 0;
+                        aliquotaicms = aliquotaicms2 = aliquotaicms3 = aliquotaicms4 = aliquotaicms5 = 0;
+                        icmsdebitado = icmsdebitado2 = icmsdebitado3 = icmsdebitado4 = icmsdebitado5 = 0;
+                        basereducao = basereducao2 = basereducao3 = basereducao4 = basereducao5 = 0;
                         bcipi = 0;
                         valoripi = 0;
                         valorpis = 0;
@@ -500,9 +504,6 @@ namespace NFe2TXT
                             valorprodutos = 0;
                         }
                         
-                        // The bcicms..5 fields are instance state and are never reset between
-                        // splits. A split with fewer ICMS slots than the one before it therefore
-                        // carries over the earlier split's values in the unused columns.
                         if(desdobramento.ICMS.Count >= 1)
                         {
                             if(desdobramento.ICMS[0] != null)
@@ -1528,7 +1529,7 @@ namespace NFe2TXT
                         if (is_saida)
                         {
                             return "000001|" + CNPJ.PadLeft(14, '0') + "|" + TpFav + "|" + RazaoSocial.PadRight(50) + "|" + Endereco.PadRight(40) + "|" +
-                                Bairro.PadRight(30) + "|" + CEP.ToString().PadRight(8) + "|" + Cidade.PadRight(30) + "|" + UF.PadRight(2) + "|" +
+                                Bairro.PadRight(30) + "|" + CEP.ToString().PadLeft(8, '0') + "|" + Cidade.PadRight(30) + "|" + UF.PadRight(2) + "|" +
                                 CNPJ.PadLeft(14, '0') + "|" + IE.PadRight(25) + "|" + CodMunicio.ToString().PadRight(7) + "|" + Telefone.PadRight(17) + "|" +
                                 nnf.codcontabil.PadRight(6) + "|S|00|" + SUFRAMA.PadRight(9) + "|" + cPais.ToString().PadLeft(5, '0') + "|" + "".PadRight(8) + "|" + "".PadRight(60) + "\r\n";
                         }
