@@ -30,15 +30,17 @@ namespace Quarezo.Testes
                 Assert.Contains("|00012345678909|F|JOSE DA SILVA ", Linhas(pasta, "CLIENTE.TXT")[1]);
                 Assert.Contains("|RJ|00012345678909|", Linhas(pasta, "CLIENTE.TXT")[1]);
                 Assert.Contains("|44555666000199|      |J|FORNECEDORA DE PECAS SA ", Linhas(pasta, "FORNECEDOR.TXT")[1]);
-                Assert.Equal(3, Linhas(pasta, "PRODUTO.TXT").Length);
+                Assert.Equal(4, Linhas(pasta, "PRODUTO.TXT").Length);
                 Assert.Contains("|PRODUTOA000001|2024|PARAFUSO SEXTAVADO ", Linhas(pasta, "INVENTARIO.TXT")[1]);
+                // Codigo com menos de 14 caracteres fica inteiro.
+                Assert.Contains("|PRG018        |2024|PRESILHA ", Linhas(pasta, "INVENTARIO.TXT")[2]);
 
                 // Aliquotas de PIS e COFINS em percentual (campos 26 e 32 do C170).
                 var item = Linhas(pasta, "ITEMENTRADA.TXT")[1];
                 Assert.StartsWith("      |000000123|0      |44555666000199|000|1     |PRODUTOA000001|00100.0000|00000600.00|", item);
                 Assert.Contains("|01.650|", item);
                 Assert.Contains("|07.600|", item);
-                Assert.Equal(3, Linhas(pasta, "ITEMSAIDA.TXT").Length);
+                Assert.Equal(5, Linhas(pasta, "ITEMSAIDA.TXT").Length);
 
                 // Base, aliquota e valor do IPI da nota vem do C170.
                 var entrada = Linhas(pasta, "ENTRADA.TXT")[1];
@@ -46,7 +48,14 @@ namespace Quarezo.Testes
                 Assert.Contains("|0000001000.00|10.0000|0000000100.00|", entrada);
 
                 // Valores do C100 com virgula decimal, sem multiplicar por 100.
-                Assert.StartsWith("    |15/05/2024|000000456|0       |      |000123|N|RJ|NFE |1   |15/05/2024|00000000250.50|      |06.10.2|00000000250.50|", Linhas(pasta, "SAIDA.TXT")[1]);
+                var saidas = Linhas(pasta, "SAIDA.TXT");
+                Assert.StartsWith("    |15/05/2024|000000456|0       |      |000123|N|RJ|NFE |1   |15/05/2024|00000000250.50|      |06.10.2|00000000250.50|", saidas[1]);
+                // COD_SIT 08 cujas cinco bases somam zero (outras 100 na primeira, -100 na quinta):
+                // a soma refeita dos campos tambem da zero.
+                Assert.Contains("|000000457|0       |      |000123|N|RJ|NFE |1   |16/05/2024|00000000000.00|", saidas[2]);
+                // O cupom de 120,00 em dois CFOPs leva o valor a vista so no desdobramento 0.
+                Assert.Contains("|000000050|0       |      |000705|N|SP|CUP |1   |20/05/2024|00000000100.00|      |05.10.2|00000000120.00|", saidas[3]);
+                Assert.Contains("|000000050|1       |      |000705|N|SP|CUP |1   |20/05/2024|00000000020.00|      |05.40.5|00000000000.00|", saidas[4]);
 
                 // Duplicatas com o numero do documento como nas notas.
                 Assert.Equal(new[] { "DUPE",
@@ -57,7 +66,7 @@ namespace Quarezo.Testes
 
                 Assert.Contains("|20/05/2024|001|BE0123456789        |2D|", Linhas(pasta, "REGIS60m.TXT")[1]);
                 Assert.Equal(3, Linhas(pasta, "REGIS60a.TXT").Length);
-                Assert.Equal(5, Linhas(pasta, "PRODFAV.TXT").Length);
+                Assert.Equal(7, Linhas(pasta, "PRODFAV.TXT").Length);
             }
         }
 

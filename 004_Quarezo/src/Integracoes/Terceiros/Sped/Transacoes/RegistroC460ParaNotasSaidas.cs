@@ -175,7 +175,7 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                     {
                         vltotalnota = Convert.ToDecimal(notaSaida.BaseCalculoICMS) + Convert.ToDecimal(notaSaida.BaseCalculoICMS2) + Convert.ToDecimal(notaSaida.BaseCalculoICMS3) + Convert.ToDecimal(notaSaida.BaseCalculoICMS4) + Convert.ToDecimal(notaSaida.BaseCalculoICMS5) +
                                       Convert.ToDecimal(notaSaida.ValorIsentasICMS) + Convert.ToDecimal(notaSaida.ValorIsentasICMS2) + Convert.ToDecimal(notaSaida.ValorIsentasICMS3) + Convert.ToDecimal(notaSaida.ValorIsentasICMS4) + Convert.ToDecimal(notaSaida.ValorIsentasICMS5) +
-                                      Convert.ToDecimal(notaSaida.ValorOutrasICMS) + Convert.ToDecimal(notaSaida.ValorOutrasICMS2) + Convert.ToDecimal(notaSaida.ValorOutrasICMS3) + Convert.ToDecimal(notaSaida.ValorOutrasICMS4) + Convert.ToDecimal(notaSaida.ValorOutrasICMS) + baseCalculo.ValorICMSST + baseCalculo.ValorIPI;
+                                      Convert.ToDecimal(notaSaida.ValorOutrasICMS) + Convert.ToDecimal(notaSaida.ValorOutrasICMS2) + Convert.ToDecimal(notaSaida.ValorOutrasICMS3) + Convert.ToDecimal(notaSaida.ValorOutrasICMS4) + Convert.ToDecimal(notaSaida.ValorOutrasICMS5) + baseCalculo.ValorICMSST + baseCalculo.ValorIPI;
                     }
                     else
                     {
@@ -273,10 +273,11 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                 }
                 notaSaida.VrTotalItens = vlTotalItens.ToString();
                 // Only the first entry of a split document (DocumentoFinal "0") keeps the item
-                // total, so the items are counted once across the group.
+                // total and the sale value, so they are counted once across the group.
                 if (notaSaida.DocumentoFinal != "0")
                 {
                     notaSaida.VrTotalItens = "0";
+                    notaSaida.ValorVendaVista = "0";
                 }
                 notaSaida.NRSERIEECF = registroC460.NRSERIEECF;
                 notaSaida.TipoExporNFP = "Não Exportar";

@@ -25,9 +25,8 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
 
                 inventario.Empresa = "";
                 inventario.GrupoMercadoria = "999";
-                // Skips the first two characters and takes the next 14, so COD_ITEM must be at
-                // least 16 characters long or Substring throws.
-                inventario.Sequencia = registro0200.COD_ITEM.Substring(2, 14);
+                // As in the products, codes longer than 14 characters keep their last 14.
+                inventario.Sequencia = registro0200.COD_ITEM.Length > 14 ? registro0200.COD_ITEM.Substring(registro0200.COD_ITEM.Length - 14, 14) : registro0200.COD_ITEM;
                 // DT_INV is read as day, month, year, so characters 4 to 7 give the year.
                 inventario.AnoRef = RegistroH005Fixo.Registro.DT_INV.Substring(4, 4);
                 inventario.DescricaoMercadoria = registro0200.DESCR_ITEM;
