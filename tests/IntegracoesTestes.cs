@@ -157,6 +157,37 @@ namespace Quarezo.Testes
         }
 
         [Fact]
+        public void XmlNFeComCpfEComEntradaEmitidaPelaEmpresa()
+        {
+            using (var pasta = new PastaTemporaria())
+            using (var mensagens = new CaixasDeMensagem())
+            {
+                var clarion = new Clarion();
+                clarion.XmlNFe2TxtIdentificarEmpresa(Empresa);
+                foreach (var nota in new[] { "entrada-cpf-nfe.xml", "saida-cpf-nfe.xml", "entrada-propria-nfe.xml" })
+                    clarion.XmlNFe2TxtAdicionarArquivo(PastaTemporaria.Dados("integracoes/" + nota));
+                clarion.XmlNFe2TxtGerarArquivos();
+                Assert.Equal(new[] { Empresa }, mensagens.Textos);
+
+                // Fornecedores: o emitente com CPF da entrada 31 e o destinatario da devolucao 459
+                // que a propria empresa emitiu (tpNF 0), nunca a empresa.
+                var fornecedores = Linhas(pasta, "FORNECEDOR.TXT");
+                Assert.Equal(3, fornecedores.Length);
+                Assert.StartsWith("      |52998224725   |      |J|JOAO PRODUTOR ", fornecedores[1]);
+                Assert.StartsWith("      |70541986384   |      |J|MARIA SOUZA ", fornecedores[2]);
+                var entrada = Linhas(pasta, "ENTRADA.TXT")[2];
+                Assert.StartsWith("    |25/05/2024|000000459|0  |NFE |1   |25/05/2024|000705|0000000100.00|      |01.20.2|", entrada);
+                Assert.Contains("|00070541986384|", entrada);
+
+                // As duplicatas usam o CPF com 14 digitos, como as notas, e acham o CFOP delas.
+                Assert.Equal("      |000000031|0      |23/06/2024|0000000100.00|00052998224725|S|" + new string(' ', 50) + "|00|1  |55|1 |1102",
+                    Linhas(pasta, "DUPENTRADA.TXT")[1]);
+                Assert.Equal("      |000000458|0      |24/06/2024|0000000100.00|00070541986384|S|" + new string(' ', 50) + "|00|1  |55|1 |5102|Não",
+                    Linhas(pasta, "DUPSAIDA.TXT")[1]);
+            }
+        }
+
+        [Fact]
         public void XmlNFeDeOutraEmpresaSaiDaListaSemGerarLinhas()
         {
             using (var pasta = new PastaTemporaria())

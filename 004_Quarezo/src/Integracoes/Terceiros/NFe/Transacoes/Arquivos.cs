@@ -144,6 +144,9 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                 if (strIdNFe == "0")
                 {
                     ////### TRANSFERINDO OS DADOS DO FORNECEDOR ###
+                    // The Tag*Entradas take the supplier from EMIT with "0", from DEST with "1" when
+                    // the company issued the note itself.
+                    strIdNFe = ArquivosXMLs.DoctoEmpresa == strIe ? "1" : "0";
                     TagEmiParaFornecedores.Transferir(objXml, strIdNFe);
                     TagDetParaItensEntradas.Transferir(objXml, strIdNFe);
                     TagNFeParaNotasEntradas.Transferir(objXml, strIdNFe);

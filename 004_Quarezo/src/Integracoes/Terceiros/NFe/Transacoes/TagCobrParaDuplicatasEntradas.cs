@@ -47,7 +47,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 
                         // Emission type "0" takes the issuer as the counterpart; any other value
                         // takes the recipient. CNPJ is preferred and CPF is used only when CNPJ is
-                        // absent.
+                        // absent; a CPF is padded to 14 digits, the key of the notes.
                         if (tipoEmissao == "0")
                         {
 
@@ -72,6 +72,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                             }
 
                         }
+                        duplicataEntrada.Forneced = duplicataEntrada.Forneced.Trim().PadLeft(14, '0');
 
                         duplicataEntrada.ExportarCaixa = "S";
                         duplicataEntrada.Observacao = "";

@@ -76,7 +76,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 
                         // Emission type "0" takes the counterparty from the issuer, any other
                         // value from the recipient; the company tax id wins over the individual
-                        // one when present.
+                        // one when present; a CPF is padded to 14 digits, the key of the notes.
                         if (tipoEmissao == "0")
                         {
 
@@ -102,6 +102,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                                 duplicataSaida.Destinatario = conteudoDinamico.NFE.INFNFE.DEST.CPF;
                             }
                         }
+                        duplicataSaida.Destinatario = duplicataSaida.Destinatario.Trim().PadLeft(14, '0');
 
                         duplicataSaida.ExportarCaixa = "S";
                         duplicataSaida.Observacao = "";

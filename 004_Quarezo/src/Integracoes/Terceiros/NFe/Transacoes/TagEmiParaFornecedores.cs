@@ -32,8 +32,8 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                 FornecedorX.Cidade = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.XMUN;
                 FornecedorX.Uf = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.UF;
                 FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.EMIT.CNPJ;
-                // CNPJ takes precedence; CPF is read only when CNPJ is an empty string.
-                if (FornecedorX.CpfCnpj == "")
+                // CNPJ takes precedence; CPF is read only when CNPJ is null or empty.
+                if (string.IsNullOrEmpty(FornecedorX.CpfCnpj))
                 {
                     FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.EMIT.CPF;
                 }
@@ -62,7 +62,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                 FornecedorX.Cidade = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.XMUN;
                 FornecedorX.Uf = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.UF;
                 FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.DEST.CNPJ;
-                if (FornecedorX.CpfCnpj == "")
+                if (string.IsNullOrEmpty(FornecedorX.CpfCnpj))
                 {
                     FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.DEST.CPF;
                 }
