@@ -30,15 +30,17 @@ namespace Quarezo.Testes
                 Assert.Contains("|00012345678909|F|JOSE DA SILVA ", Linhas(pasta, "CLIENTE.TXT")[1]);
                 Assert.Contains("|RJ|00012345678909|", Linhas(pasta, "CLIENTE.TXT")[1]);
                 Assert.Contains("|44555666000199|      |J|FORNECEDORA DE PECAS SA ", Linhas(pasta, "FORNECEDOR.TXT")[1]);
-                Assert.Equal(3, Linhas(pasta, "PRODUTO.TXT").Length);
+                Assert.Equal(4, Linhas(pasta, "PRODUTO.TXT").Length);
                 Assert.Contains("|PRODUTOA000001|2024|PARAFUSO SEXTAVADO ", Linhas(pasta, "INVENTARIO.TXT")[1]);
+                // Codigo com menos de 14 caracteres fica inteiro.
+                Assert.Contains("|PRG018        |2024|PRESILHA ", Linhas(pasta, "INVENTARIO.TXT")[2]);
 
                 // Aliquotas de PIS e COFINS em percentual (campos 26 e 32 do C170).
                 var item = Linhas(pasta, "ITEMENTRADA.TXT")[1];
                 Assert.StartsWith("      |000000123|0      |44555666000199|000|1     |PRODUTOA000001|00100.0000|00000600.00|", item);
                 Assert.Contains("|01.650|", item);
                 Assert.Contains("|07.600|", item);
-                Assert.Equal(3, Linhas(pasta, "ITEMSAIDA.TXT").Length);
+                Assert.Equal(5, Linhas(pasta, "ITEMSAIDA.TXT").Length);
 
                 // Base, aliquota e valor do IPI da nota vem do C170.
                 var entrada = Linhas(pasta, "ENTRADA.TXT")[1];
@@ -46,7 +48,14 @@ namespace Quarezo.Testes
                 Assert.Contains("|0000001000.00|10.0000|0000000100.00|", entrada);
 
                 // Valores do C100 com virgula decimal, sem multiplicar por 100.
-                Assert.StartsWith("    |15/05/2024|000000456|0       |      |000123|N|RJ|NFE |1   |15/05/2024|00000000250.50|      |06.10.2|00000000250.50|", Linhas(pasta, "SAIDA.TXT")[1]);
+                var saidas = Linhas(pasta, "SAIDA.TXT");
+                Assert.StartsWith("    |15/05/2024|000000456|0       |      |000123|N|RJ|NFE |1   |15/05/2024|00000000250.50|      |06.10.2|00000000250.50|", saidas[1]);
+                // COD_SIT 08 cujas cinco bases somam zero (outras 100 na primeira, -100 na quinta):
+                // a soma refeita dos campos tambem da zero.
+                Assert.Contains("|000000457|0       |      |000123|N|RJ|NFE |1   |16/05/2024|00000000000.00|", saidas[2]);
+                // O cupom de 120,00 em dois CFOPs leva o valor a vista so no desdobramento 0.
+                Assert.Contains("|000000050|0       |      |000705|N|SP|CUP |1   |20/05/2024|00000000100.00|      |05.10.2|00000000120.00|", saidas[3]);
+                Assert.Contains("|000000050|1       |      |000705|N|SP|CUP |1   |20/05/2024|00000000020.00|      |05.40.5|00000000000.00|", saidas[4]);
 
                 // Duplicatas com o numero do documento como nas notas.
                 Assert.Equal(new[] { "DUPE",
@@ -57,7 +66,7 @@ namespace Quarezo.Testes
 
                 Assert.Contains("|20/05/2024|001|BE0123456789        |2D|", Linhas(pasta, "REGIS60m.TXT")[1]);
                 Assert.Equal(3, Linhas(pasta, "REGIS60a.TXT").Length);
-                Assert.Equal(5, Linhas(pasta, "PRODFAV.TXT").Length);
+                Assert.Equal(7, Linhas(pasta, "PRODFAV.TXT").Length);
             }
         }
 
@@ -144,6 +153,37 @@ namespace Quarezo.Testes
 
                 Assert.Equal(5, Linhas(pasta, "PRODUTO.TXT").Length);
                 Assert.Equal(5, Linhas(pasta, "PRODFAV.TXT").Length);
+            }
+        }
+
+        [Fact]
+        public void XmlNFeComCpfEComEntradaEmitidaPelaEmpresa()
+        {
+            using (var pasta = new PastaTemporaria())
+            using (var mensagens = new CaixasDeMensagem())
+            {
+                var clarion = new Clarion();
+                clarion.XmlNFe2TxtIdentificarEmpresa(Empresa);
+                foreach (var nota in new[] { "entrada-cpf-nfe.xml", "saida-cpf-nfe.xml", "entrada-propria-nfe.xml" })
+                    clarion.XmlNFe2TxtAdicionarArquivo(PastaTemporaria.Dados("integracoes/" + nota));
+                clarion.XmlNFe2TxtGerarArquivos();
+                Assert.Equal(new[] { Empresa }, mensagens.Textos);
+
+                // Fornecedores: o emitente com CPF da entrada 31 e o destinatario da devolucao 459
+                // que a propria empresa emitiu (tpNF 0), nunca a empresa.
+                var fornecedores = Linhas(pasta, "FORNECEDOR.TXT");
+                Assert.Equal(3, fornecedores.Length);
+                Assert.StartsWith("      |52998224725   |      |J|JOAO PRODUTOR ", fornecedores[1]);
+                Assert.StartsWith("      |70541986384   |      |J|MARIA SOUZA ", fornecedores[2]);
+                var entrada = Linhas(pasta, "ENTRADA.TXT")[2];
+                Assert.StartsWith("    |25/05/2024|000000459|0  |NFE |1   |25/05/2024|000705|0000000100.00|      |01.20.2|", entrada);
+                Assert.Contains("|00070541986384|", entrada);
+
+                // As duplicatas usam o CPF com 14 digitos, como as notas, e acham o CFOP delas.
+                Assert.Equal("      |000000031|0      |23/06/2024|0000000100.00|00052998224725|S|" + new string(' ', 50) + "|00|1  |55|1 |1102",
+                    Linhas(pasta, "DUPENTRADA.TXT")[1]);
+                Assert.Equal("      |000000458|0      |24/06/2024|0000000100.00|00070541986384|S|" + new string(' ', 50) + "|00|1  |55|1 |5102|Não",
+                    Linhas(pasta, "DUPSAIDA.TXT")[1]);
             }
         }
 
