@@ -13,14 +13,14 @@ using Xunit;
 namespace Quarezo.Testes
 {
     /// <summary>
-    /// Certificado autoassinado (openssl) importado com o certmgr do Mono no repositorio "My" do
-    /// usuario; o codigo abre "MY" e no Linux o nome diferencia maiusculas, por isso o link MY -> My.
-    /// O titular e unico a cada execucao; tudo e removido no fim.
+    /// Certificado autoassinado de dados/esocial/certificado.pfx (senha 1234) importado com o certmgr
+    /// do Mono no repositorio "My" do usuario; o codigo abre "MY" e no Linux o nome diferencia
+    /// maiusculas, por isso o link MY -> My. Tudo e removido no fim.
     /// </summary>
     public sealed class CertificadoTeste : IDisposable
     {
-        private static readonly string Nome = "EMPRESA TESTE " + Guid.NewGuid().ToString("N");
-        public static readonly string Titular = "CN=" + Nome + ", O=Teste, C=BR";
+        public const string Titular = "CN=EMPRESA TESTE LTDA, O=Teste, C=BR";
+        private static readonly string Arquivo = PastaTemporaria.Dados("esocial/certificado.pfx");
         private static readonly string PastaMono = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono");
         private readonly string _link = Path.Combine(PastaMono, "certs", "MY");
         private readonly bool _criouLink;
@@ -28,13 +28,8 @@ namespace Quarezo.Testes
 
         public CertificadoTeste()
         {
-            using (var pasta = new PastaTemporaria())
-            {
-                Executar("openssl", "req -x509 -newkey rsa:2048 -days 30 -nodes -keyout t.key -out t.crt -subj \"/C=BR/O=Teste/CN=" + Nome + "\"");
-                Executar("openssl", "pkcs12 -export -out t.pfx -inkey t.key -in t.crt -passout pass:1234 -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
-                Executar("certmgr", "-add -c -p 1234 My t.pfx");
-                Certificado = new X509Certificate2(Path.Combine(pasta.Caminho, "t.crt"));
-            }
+            Executar("certmgr", "-add -c -p 1234 My \"" + Arquivo + "\"");
+            Certificado = new X509Certificate2(Arquivo, "1234");
             if (!Directory.Exists(_link))
             {
                 Executar("ln", "-s My \"" + _link + "\"");
