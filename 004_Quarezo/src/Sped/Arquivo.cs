@@ -50,10 +50,16 @@ namespace Quarezo.Sped
         }
 
         /// <summary>
-        /// Guarda um registro de primeiro nivel do seu bloco.
+        /// Guarda um registro de primeiro nivel do seu bloco. O 0000 abre um arquivo novo: descarta os
+        /// registros guardados antes (de uma execucao abandonada sem gerar o arquivo).
         /// </summary>
         public void Incluir(string reg, params object[] campos)
         {
+            if (reg == "0000")
+            {
+                _raiz.Clear();
+                _todos.Clear();
+            }
             Guardar(reg, null, campos);
         }
 
