@@ -16,16 +16,18 @@ namespace Quarezo.Testes
         }
 
         /// <summary>
-        /// Nota do stand-in do portal: 5102 com bases a 18% e 12%, depois 5405 com um item ICMS 60 (ST retido),
-        /// cliente com CEP 01310-100. Igual pelo XML (J1) e pela pagina do portal (J3).
+        /// Nota do stand-in do portal: 5102 com bases a 18% e 12%, IPI de 10% e um item isento, depois 5405
+        /// com um item ICMS 60 (ST retido), cliente com CEP 01310-100. Igual pelo XML (J1) e pela pagina do portal (J3).
         /// </summary>
         public static void ConferirNotaDoisCfops(PastaTemporaria pasta)
         {
             var saidas = pasta.Ler(@"C:\QUAREZO\Outros\saida.txt").Split('\n').Where(l => l.Contains("|000000077|")).ToArray();
-            Assert.Contains("|00000000165,00|000123|05.10.2|", saidas[0]);
+            Assert.Contains("|00000000252,00|000123|05.10.2|", saidas[0]);
+            Assert.Equal("00000000075,00", saidas[0].Split('|')[34]);
+            Assert.Equal("00010,0000", saidas[0].Split('|')[45]);
             var segundo = saidas[1].Split('|');
             Assert.Equal("00000000050,00", segundo[11]);
-            Assert.All(segundo.Skip(19).Take(15), campo => Assert.Equal(0m, decimal.Parse(campo)));
+            Assert.All(segundo.Skip(19).Take(16).Concat(segundo.Skip(44).Take(2)), campo => Assert.Equal(0m, decimal.Parse(campo)));
 
             var itemSt = pasta.Ler(@"C:\QUAREZO\Outros\itemsaida.txt").Split('\n').Single(l => l.Contains("|M030 "));
             Assert.Contains("|00000000,00|00000040,00|", itemSt);

@@ -475,7 +475,9 @@ namespace NFe2TXT
                         icmsdebitado = icmsdebitado2 = icmsdebitado3 = icmsdebitado4 = icmsdebitado5 = 0;
                         basereducao = basereducao2 = basereducao3 = basereducao4 = basereducao5 = 0;
                         bcipi = 0;
+                        aliquotaipi = 0;
                         valoripi = 0;
+                        isentaicms = 0;
                         valorpis = 0;
                         valorcofins = 0;
                         documentofinal = desdobramento.desdobramento.ToString();
@@ -592,9 +594,7 @@ namespace NFe2TXT
                             aliquotaipi = desdobramento.IPI.aliq;
                             valoripi = desdobramento.IPI.vlr;
                         }
-                        // isentaicms accumulates with += and is not reset per split, so each
-                        // split's line includes the exempt amounts of all earlier splits.
-                        // outrasicms is reset above, so += acts as a plain assignment there.
+                        // isentaicms and outrasicms are reset above, so += acts as a plain assignment there.
                         isentaicms += desdobramento.isento;
                         outrasicms += desdobramento.sembase;
 
