@@ -46,6 +46,13 @@ namespace Quarezo.Testes
                 var entrada = Linhas(pasta, "ENTRADA.TXT")[1];
                 Assert.StartsWith("    |12/05/2024|000000123|0  |NFE |1   |10/05/2024|445556|0000001100.00|      |01.10.2|0000000000.00|0000001100.00|", entrada);
                 Assert.Contains("|0000001000.00|10.0000|0000000100.00|", entrada);
+                // Frete 40 e seguro 10 da entrada 4510 em dois CFOPs so no desdobramento 0.
+                var entradas = Linhas(pasta, "ENTRADA.TXT");
+                Assert.Contains("|000004510|0  |NFE |1   |10/05/2024|445556|0000000800.00|", entradas[2]);
+                Assert.Contains("|55|  |                    |000000040.00|000000010.00|", entradas[2]);
+                Assert.Contains("|000004510|1  |NFE |1   |10/05/2024|445556|0000000500.00|", entradas[3]);
+                Assert.Contains("|55|  |                    |000000000.00|000000000.00|", entradas[3]);
+                Assert.EndsWith("045107 |00000000000.00|00000000000.00|00000000000.00|", entradas[3].TrimEnd());
 
                 // Valores do C100 com virgula decimal, sem multiplicar por 100.
                 var saidas = Linhas(pasta, "SAIDA.TXT");
@@ -169,12 +176,14 @@ namespace Quarezo.Testes
                 clarion.XmlNFe2TxtGerarArquivos();
                 Assert.Equal(new[] { Empresa }, mensagens.Textos);
 
-                // Fornecedores: o emitente com CPF da entrada 31 e o destinatario da devolucao 459
-                // que a propria empresa emitiu (tpNF 0), nunca a empresa.
+                // Fornecedores: o emitente com CPF da entrada 31 e o destinatario sem IE da devolucao 459
+                // que a propria empresa emitiu (tpNF 0), nunca a empresa; chave com 14 digitos, como nas notas.
                 var fornecedores = Linhas(pasta, "FORNECEDOR.TXT");
                 Assert.Equal(3, fornecedores.Length);
-                Assert.StartsWith("      |52998224725   |      |J|JOAO PRODUTOR ", fornecedores[1]);
-                Assert.StartsWith("      |70541986384   |      |J|MARIA SOUZA ", fornecedores[2]);
+                Assert.StartsWith("      |00052998224725|      |J|JOAO PRODUTOR ", fornecedores[1]);
+                Assert.StartsWith("      |00070541986384|      |F|MARIA SOUZA ", fornecedores[2]);
+                Assert.Contains("|14010070|RIBEIRAO PRETO                |SP|00070541986384|", fornecedores[2]);
+                Assert.Contains("|3543402|", fornecedores[2]);
                 var entrada = Linhas(pasta, "ENTRADA.TXT")[2];
                 Assert.StartsWith("    |25/05/2024|000000459|0  |NFE |1   |25/05/2024|000705|0000000100.00|      |01.20.2|", entrada);
                 Assert.Contains("|00070541986384|", entrada);

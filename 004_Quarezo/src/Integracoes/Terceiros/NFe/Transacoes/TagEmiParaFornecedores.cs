@@ -20,8 +20,8 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                 FornecedorX.CodigoContabil = "";
 
                 FornecedorX.TipoPessoa = "F";
-                // A non-empty IE marks a legal entity ("J"); an empty IE leaves "F".
-                if (conteudoDinamico.NFE.INFNFE.EMIT.IE != "")
+                // A non-empty IE marks a legal entity ("J"); an empty or absent IE leaves "F".
+                if (conteudoDinamico.NFE.INFNFE.EMIT.IE != "" && conteudoDinamico.NFE.INFNFE.EMIT.IE != null)
                 { FornecedorX.TipoPessoa = "J"; }
 
 
@@ -37,6 +37,8 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                 {
                     FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.EMIT.CPF;
                 }
+                // Pads to 14 digits, the key the notes use, so an 11-digit CPF gets "000" in front.
+                FornecedorX.CpfCnpj = FornecedorX.CpfCnpj?.Trim().PadLeft(14, '0');
                 FornecedorX.Ie = conteudoDinamico.NFE.INFNFE.EMIT.IE;
                 FornecedorX.Fone = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.FONE;
                 FornecedorX.CodigoMunicipio = conteudoDinamico.NFE.INFNFE.EMIT.ENDEREMIT.CMUN;
@@ -53,7 +55,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                 FornecedorX.CodigoContabil = "";
 
                 FornecedorX.TipoPessoa = "F";
-                if (conteudoDinamico.NFE.INFNFE.DEST.IE != "")
+                if (conteudoDinamico.NFE.INFNFE.DEST.IE != "" && conteudoDinamico.NFE.INFNFE.DEST.IE != null)
                 { FornecedorX.TipoPessoa = "J"; }
 
                 FornecedorX.Nome = conteudoDinamico.NFE.INFNFE.DEST.XNOME;
@@ -66,23 +68,14 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                 {
                     FornecedorX.CpfCnpj = conteudoDinamico.NFE.INFNFE.DEST.CPF;
                 }
+                FornecedorX.CpfCnpj = FornecedorX.CpfCnpj?.Trim().PadLeft(14, '0');
                
                 FornecedorX.Ie = conteudoDinamico.NFE.INFNFE.DEST.IE;
                 FornecedorX.Fone = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.FONE;
                 FornecedorX.Complemento = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.XCPL;
                 FornecedorX.Numero = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.NRO;
                 FornecedorX.Cep = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.CEP;
-                if (!string.IsNullOrEmpty(FornecedorX.Cep))
-                {
-                    // Expects at least 8 digits; a shorter CEP makes Substring throw, so PadRight
-                    // never pads. Example: "01310100" becomes "01310-100". Only the recipient's
-                    // CEP is formatted; the issuer's is kept as read.
-                    FornecedorX.Cep = FornecedorX.Cep.Substring(0, 5).PadRight(5, '0') + "-" + FornecedorX.Cep.Substring(5, 3).PadRight(3, '0');
-                }
                 FornecedorX.CodigoMunicipio = conteudoDinamico.NFE.INFNFE.DEST.ENDERDEST.CMUN;
-                // Expects at least 7 characters and no null; otherwise Substring throws. Example:
-                // "3550308" becomes "35-50308". The issuer's code is kept as read.
-                FornecedorX.CodigoMunicipio = FornecedorX.CodigoMunicipio.Substring(0, 2).PadRight(2, '0') + "-" + FornecedorX.CodigoMunicipio.Substring(2, 5).PadRight(5, '0');
 
 
                 

@@ -295,9 +295,13 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                 notaentrada.Modelo = RegistroC100.COD_MOD;
                 notaentrada.SubSerie = "";
                 notaentrada.ModalidadeFrete = "";
-                notaentrada.Frete = RegistroC100.VL_FRT;
-                notaentrada.Seguro = RegistroC100.VL_SEG;
-                notaentrada.Despesas = RegistroC100.VL_OUT_DA;
+                // Freight, insurance and other expenses go only on split "0", as in the saidas.
+                if (notaentrada.Desdobramento == "0")
+                {
+                    notaentrada.Frete = RegistroC100.VL_FRT;
+                    notaentrada.Seguro = RegistroC100.VL_SEG;
+                    notaentrada.Despesas = RegistroC100.VL_OUT_DA;
+                }
                 notaentrada.PesoBruto = "0";
                 notaentrada.PesoLiquido = "0";
                 notaentrada.ViaTransporte = "";
@@ -341,7 +345,7 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
 
                 // Document-level totals (items, sale values, tax-substitution value and rate) are
                 // kept only on split "0" and zeroed on the rest for the same reason.
-                // ValorDocumento, frete, seguro and despesas are not reset here.
+                // ValorDocumento stays per split.
                 if (notaentrada.Desdobramento != "0")
                 {
                     notaentrada.VrTotalItens = "0";
@@ -370,8 +374,11 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                 }
                 notaentrada.CHV_NFE = RegistroC100.CHV_NFE;
                 notaentrada.VL_ABAT_NT = "0";
-                notaentrada.ValorSeguro = RegistroC100.VL_SEG;
-                notaentrada.VL_BC_ICMS_ST = RegistroC100.VL_BC_ICMS_ST;
+                if (notaentrada.Desdobramento == "0")
+                {
+                    notaentrada.ValorSeguro = RegistroC100.VL_SEG;
+                    notaentrada.VL_BC_ICMS_ST = RegistroC100.VL_BC_ICMS_ST;
+                }
                 notaentrada.Inform_Comple = "";
 
                 NotasEntradas.Registros.Add(notaentrada);
