@@ -43,11 +43,11 @@ namespace Quarezo.Testes
                 Assert.Equal(5, Linhas(pasta, "ITEMSAIDA.TXT").Length);
 
                 // Base, aliquota e valor do IPI da nota vem do C170.
-                var entrada = Linhas(pasta, "ENTRADA.TXT")[1];
+                var entradas = Linhas(pasta, "ENTRADA.TXT");
+                var entrada = entradas[1];
                 Assert.StartsWith("    |12/05/2024|000000123|0  |NFE |1   |10/05/2024|445556|0000001100.00|      |01.10.2|0000000000.00|0000001100.00|", entrada);
                 Assert.Contains("|0000001000.00|10.0000|0000000100.00|", entrada);
                 // Frete 40 e seguro 10 da entrada 4510 em dois CFOPs so no desdobramento 0.
-                var entradas = Linhas(pasta, "ENTRADA.TXT");
                 Assert.Contains("|000004510|0  |NFE |1   |10/05/2024|445556|0000000800.00|", entradas[2]);
                 Assert.Contains("|55|  |                    |000000040.00|000000010.00|", entradas[2]);
                 Assert.Contains("|000004510|1  |NFE |1   |10/05/2024|445556|0000000500.00|", entradas[3]);

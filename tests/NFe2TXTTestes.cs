@@ -23,8 +23,9 @@ namespace Quarezo.Testes
         {
             var saidas = pasta.Ler(@"C:\QUAREZO\Outros\saida.txt").Split('\n').Where(l => l.Contains("|000000077|")).ToArray();
             Assert.Contains("|00000000252,00|000123|05.10.2|", saidas[0]);
-            Assert.Equal("00000000075,00", saidas[0].Split('|')[34]);
-            Assert.Equal("00010,0000", saidas[0].Split('|')[45]);
+            var primeiro = saidas[0].Split('|');
+            Assert.Equal("00000000075,00", primeiro[34]);
+            Assert.Equal("00010,0000", primeiro[45]);
             var segundo = saidas[1].Split('|');
             Assert.Equal("00000000050,00", segundo[11]);
             Assert.All(segundo.Skip(19).Take(16).Concat(segundo.Skip(44).Take(2)), campo => Assert.Equal(0m, decimal.Parse(campo)));

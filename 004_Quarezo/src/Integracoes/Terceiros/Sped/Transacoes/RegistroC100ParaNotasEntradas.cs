@@ -295,13 +295,9 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                 notaentrada.Modelo = RegistroC100.COD_MOD;
                 notaentrada.SubSerie = "";
                 notaentrada.ModalidadeFrete = "";
-                // Freight, insurance and other expenses go only on split "0", as in the saidas.
-                if (notaentrada.Desdobramento == "0")
-                {
-                    notaentrada.Frete = RegistroC100.VL_FRT;
-                    notaentrada.Seguro = RegistroC100.VL_SEG;
-                    notaentrada.Despesas = RegistroC100.VL_OUT_DA;
-                }
+                notaentrada.Frete = RegistroC100.VL_FRT;
+                notaentrada.Seguro = RegistroC100.VL_SEG;
+                notaentrada.Despesas = RegistroC100.VL_OUT_DA;
                 notaentrada.PesoBruto = "0";
                 notaentrada.PesoLiquido = "0";
                 notaentrada.ViaTransporte = "";
@@ -342,13 +338,20 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
 
                 notaentrada.CifFob = RegistroC100.IND_FRT;
                 notaentrada.VrTotalItens = RegistroC100.VL_MERC;
+                notaentrada.ValorSeguro = RegistroC100.VL_SEG;
+                notaentrada.VL_BC_ICMS_ST = RegistroC100.VL_BC_ICMS_ST;
 
-                // Document-level totals (items, sale values, tax-substitution value and rate) are
-                // kept only on split "0" and zeroed on the rest for the same reason.
-                // ValorDocumento stays per split.
+                // Document-level totals (items, sale values, tax-substitution value and rate,
+                // freight, insurance and other expenses) are kept only on split "0" and zeroed on
+                // the rest for the same reason. ValorDocumento is not reset here.
                 if (notaentrada.Desdobramento != "0")
                 {
                     notaentrada.VrTotalItens = "0";
+                    notaentrada.Frete = "0";
+                    notaentrada.Seguro = "0";
+                    notaentrada.Despesas = "0";
+                    notaentrada.ValorSeguro = "0";
+                    notaentrada.VL_BC_ICMS_ST = "0";
                     notaentrada.ValorVendaVista = "0";
                     notaentrada.ValorVendaPrazo = "0";
                     notaentrada.ValorVendaVarejo = "0";
@@ -374,11 +377,6 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                 }
                 notaentrada.CHV_NFE = RegistroC100.CHV_NFE;
                 notaentrada.VL_ABAT_NT = "0";
-                if (notaentrada.Desdobramento == "0")
-                {
-                    notaentrada.ValorSeguro = RegistroC100.VL_SEG;
-                    notaentrada.VL_BC_ICMS_ST = RegistroC100.VL_BC_ICMS_ST;
-                }
                 notaentrada.Inform_Comple = "";
 
                 NotasEntradas.Registros.Add(notaentrada);
