@@ -49,7 +49,9 @@ namespace TransmissorNFe
 
         /// <summary>
         /// Grava a resposta (base + fimRetorno) ou, na rejeicao, o texto "cStat - xMotivo" em
-        /// base.err (base-nfe.err para a nota). A resposta aparece com o nome final ja completa.
+        /// base.err (base-nfe.err para a nota). A resposta aparece com o nome final ja completa:
+        /// Directory.Move renomeia de uma vez; sob o Mono, File.Move cria o nome final e so depois
+        /// apaga o .tmp, e o programa podia ler e apagar a resposta com o .tmp ainda na pasta.
         /// </summary>
         static void Responder(string pedido, string baseRetorno, string fimRetorno, Func<string, XElement> processar)
         {
@@ -68,7 +70,7 @@ namespace TransmissorNFe
                 conteudo = ex.Message;
             }
             File.WriteAllText(destino + ".tmp", conteudo, new UTF8Encoding(false));
-            File.Move(destino + ".tmp", destino);
+            Directory.Move(destino + ".tmp", destino);
             Console.WriteLine("{0} -> {1}", Path.GetFileName(pedido), Path.GetFileName(destino));
         }
 

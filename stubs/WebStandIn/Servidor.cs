@@ -152,7 +152,10 @@ namespace WebStandIn
         {
             var cab = new StringBuilder();
             cab.AppendFormat("HTTP/1.1 {0} {1}\r\n", resp.Status, resp.Status == 200 ? "OK" : "Erro");
-            cab.AppendFormat("Content-Type: {0}\r\nContent-Length: {1}\r\nConnection: close\r\n", resp.Tipo, resp.Corpo.Length);
+            // Pelo proxy, o HttpWebRequest do Mono le o Proxy-Connection, e nao o Connection, para
+            // saber se reaproveita a conexao; sem ele mandava o pedido seguinte na conexao que este
+            // servidor fecha, e recebia ReceiveFailure
+            cab.AppendFormat("Content-Type: {0}\r\nContent-Length: {1}\r\nConnection: close\r\nProxy-Connection: close\r\n", resp.Tipo, resp.Corpo.Length);
             foreach (var c in resp.Cabecalhos)
                 cab.Append(c).Append("\r\n");
             cab.Append("\r\n");
