@@ -65,6 +65,7 @@ namespace DllUtil.SiteNFeParaXML.Rotinas
             string strChave = "";
             //Variável para Lógica de Divisão do Endereço
             int iCont;
+            XmlTextWriter write = null;
 
             // Every failure inside this block, including a NullReferenceException from an unset
             // Dados* property or an ArgumentOutOfRangeException from a Substring on a value that
@@ -87,7 +88,7 @@ namespace DllUtil.SiteNFeParaXML.Rotinas
                 // The writer emits elements strictly in call order. The order of the
                 // WriteElementString calls below is therefore the element order in the file, and
                 // moving a call moves the element.
-                XmlTextWriter write = new XmlTextWriter(strArquivo, Encoding.UTF8);
+                write = new XmlTextWriter(strArquivo, Encoding.UTF8);
 
                 write.Formatting = System.Xml.Formatting.Indented;
                
@@ -480,7 +481,7 @@ namespace DllUtil.SiteNFeParaXML.Rotinas
                 {
                     write.WriteElementString("fone", DadosDestinatarioXML.FoneFax.Replace("-", "").Replace(" ", "").Replace("(", "").Replace(")", ""));
                 }
-                // This closes enderDest. IE and eMail follow as direct children of dest.
+                // This closes enderDest. IE and email follow as direct children of dest.
                 write.WriteEndElement();
 
                 //Aqui Escreve <dest>    <IE>
@@ -492,7 +493,7 @@ namespace DllUtil.SiteNFeParaXML.Rotinas
                 if (DadosDestinatarioXML.Email != null && DadosDestinatarioXML.Email != "")
                 {
                     // The e-mail is lowercased before writing.
-                    write.WriteElementString("eMail", DadosDestinatarioXML.Email.ToLower());
+                    write.WriteElementString("email", DadosDestinatarioXML.Email.ToLower());
                 }
                 // Termian os Dados do Destinatario <dest>
                 write.WriteEndElement();
@@ -536,16 +537,16 @@ namespace DllUtil.SiteNFeParaXML.Rotinas
                     }
                     if (Item.Unidade != null && Item.Unidade != "")
                     {
-                        write.WriteElementString("uCOM", Item.Unidade);
+                        write.WriteElementString("uCom", Item.Unidade);
                     }
                         // Amounts arrive in Brazilian format and become dot-decimal. Thousands
                         // dots are dropped, then the comma becomes the decimal point, so
                         // "1.234,56" becomes "1234.56". The order of the two Replace calls
                         // matters: swapped, "1.234,56" would end up as "123456". Every amount in
                         // this method uses the same pair.
-                        write.WriteElementString("qCOM", Item.Quantidade.Replace(".", "").Replace(",", "."));
-                        write.WriteElementString("vUnCOM", Item.ValorUnitarioComercial.Replace(".", "").Replace(",", "."));
-                        // qCOM, vUnCOM and vProd are written with no empty check. A null value
+                        write.WriteElementString("qCom", Item.Quantidade.Replace(".", "").Replace(",", "."));
+                        write.WriteElementString("vUnCom", Item.ValorUnitarioComercial.Replace(".", "").Replace(",", "."));
+                        // qCom, vUnCom and vProd are written with no empty check. A null value
                         // throws on Replace.
                         write.WriteElementString("vProd", Item.Valor.Replace(".", "").Replace(",", "."));
 
@@ -1282,9 +1283,9 @@ namespace DllUtil.SiteNFeParaXML.Rotinas
 
                         if (Duplicata.Vencimento != null && Duplicata.Vencimento != "")
                         {
-                            // The due date is written with every "-" replaced by "/", which is the
-                            // reverse of the dEmi conversion above.
-                            write.WriteElementString("dVenc", Duplicata.Vencimento.Replace("-", "/"));
+                            // The due date is written with every "/" replaced by "-", the same
+                            // conversion as dEmi above.
+                            write.WriteElementString("dVenc", Duplicata.Vencimento.Replace("/", "-"));
                         }
                         if (Duplicata.Valor != null && Duplicata.Valor != "")
                         {
@@ -1337,6 +1338,13 @@ namespace DllUtil.SiteNFeParaXML.Rotinas
                 // Any other failure, such as IO errors or a short or null input field, is reported
                 // with a message box and an empty return value.
                 return "";
+            }
+            finally
+            {
+                if (write != null)
+                {
+                    write.Close();
+                }
             }
         }
         #endregion
