@@ -628,10 +628,10 @@ namespace NFe2TXT
                                                 foreach (XmlNode n5 in nodes)
                                                 {
                                                     XmlElement ICMSSN101 = (XmlElement)n5;
-                                                    // The element name is matched exactly, with a
-                                                    // capital "O", as written here. The normal ICMS
-                                                    // groups below look up a lower-case "orig".
-                                                    if ((tmp = ICMSSN101.GetElementsByTagName("Orig")).Count > 0)
+                                                    // The element name is matched exactly, first with a
+                                                    // capital "O", then as the lower-case "orig" that
+                                                    // the normal ICMS groups below look up.
+                                                    if ((tmp = ICMSSN101.GetElementsByTagName("Orig")).Count > 0 || (tmp = ICMSSN101.GetElementsByTagName("orig")).Count > 0)
                                                     {
                                                         Item.imposto.ICMS.ICMSSN.Orig = int.Parse(tmp[0].InnerText);
                                                     }
@@ -656,7 +656,7 @@ namespace NFe2TXT
                                                 foreach (XmlNode n5 in nodes)
                                                 {
                                                     XmlElement ICMSSN102 = (XmlElement)n5;
-                                                    if ((tmp = ICMSSN102.GetElementsByTagName("Orig")).Count > 0)
+                                                    if ((tmp = ICMSSN102.GetElementsByTagName("Orig")).Count > 0 || (tmp = ICMSSN102.GetElementsByTagName("orig")).Count > 0)
                                                     {
                                                         Item.imposto.ICMS.ICMSSN.Orig = int.Parse(tmp[0].InnerText);
                                                     }
@@ -673,7 +673,7 @@ namespace NFe2TXT
                                                 foreach (XmlNode n5 in nodes)
                                                 {
                                                     XmlElement ICMSSN201 = (XmlElement)n5;
-                                                    if ((tmp = ICMSSN201.GetElementsByTagName("Orig")).Count > 0)
+                                                    if ((tmp = ICMSSN201.GetElementsByTagName("Orig")).Count > 0 || (tmp = ICMSSN201.GetElementsByTagName("orig")).Count > 0)
                                                     {
                                                         Item.imposto.ICMS.ICMSSN.Orig = int.Parse(tmp[0].InnerText);
                                                     }
@@ -722,7 +722,7 @@ namespace NFe2TXT
                                                 foreach (XmlNode n5 in nodes)
                                                 {
                                                     XmlElement ICMSSN202 = (XmlElement)n5;
-                                                    if ((tmp = ICMSSN202.GetElementsByTagName("Orig")).Count > 0)
+                                                    if ((tmp = ICMSSN202.GetElementsByTagName("Orig")).Count > 0 || (tmp = ICMSSN202.GetElementsByTagName("orig")).Count > 0)
                                                     {
                                                         Item.imposto.ICMS.ICMSSN.Orig = int.Parse(tmp[0].InnerText);
                                                     }
@@ -763,7 +763,7 @@ namespace NFe2TXT
                                                 foreach (XmlNode n5 in nodes)
                                                 {
                                                     XmlElement ICMSSN500 = (XmlElement)n5;
-                                                    if ((tmp = ICMSSN500.GetElementsByTagName("Orig")).Count > 0)
+                                                    if ((tmp = ICMSSN500.GetElementsByTagName("Orig")).Count > 0 || (tmp = ICMSSN500.GetElementsByTagName("orig")).Count > 0)
                                                     {
                                                         Item.imposto.ICMS.ICMSSN.Orig = int.Parse(tmp[0].InnerText);
                                                     }
@@ -791,7 +791,7 @@ namespace NFe2TXT
                                                 foreach (XmlNode n5 in nodes)
                                                 {
                                                     XmlElement ICMSSN900 = (XmlElement)n5;
-                                                    if ((tmp = ICMSSN900.GetElementsByTagName("Orig")).Count > 0)
+                                                    if ((tmp = ICMSSN900.GetElementsByTagName("Orig")).Count > 0 || (tmp = ICMSSN900.GetElementsByTagName("orig")).Count > 0)
                                                     {
                                                         Item.imposto.ICMS.ICMSSN.Orig = int.Parse(tmp[0].InnerText);
                                                     }
