@@ -107,7 +107,7 @@ namespace Quarezo.Testes
                     "3550308", "", "000002", "N", "", "", "01058", "20", "SALA 3");
                 clarion.SacExportarEscritaClientes();
 
-                Assert.Equal(new[] { "CLIENTE UM", "CLIENTE DOIS", "2" }, mensagens.Textos);
+                Assert.Equal(new[] { "2" }, mensagens.Textos);
                 var linhas = Linhas(pasta, "CLIENTE.TXT");
                 Assert.Equal(3, linhas.Length);
                 Assert.StartsWith("1     |12345678909   |F|CLIENTE DOIS ", linhas[1]);

@@ -58,7 +58,7 @@ namespace Quarezo.Integracoes.Sistemas.SAC.Exportacao.Escrita
             // Errors are only shown to the user. The client is then not added.
             try
             {
-                System.Windows.Forms.MessageBox.Show(nome);
+                System.Diagnostics.Debug.WriteLine(nome);
 
                 // Fields are copied unchanged. Formatting to fixed widths happens when the file is
                 // generated.
