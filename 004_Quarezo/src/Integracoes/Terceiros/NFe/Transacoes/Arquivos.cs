@@ -126,7 +126,9 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 
             // The recipient is identified the same way, by CNPJ first and then CPF.
             string vId = "";
-            if (objXml.NFE.INFNFE.DEST.CNPJ != null)
+            if (objXml.NFE.INFNFE.DEST == null)
+                vId = "";
+            else if (objXml.NFE.INFNFE.DEST.CNPJ != null)
                 vId = objXml.NFE.INFNFE.DEST.CNPJ;
             else
                 vId = objXml.NFE.INFNFE.DEST.CPF;
