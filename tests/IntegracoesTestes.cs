@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Quarezo.Testes
@@ -193,6 +194,28 @@ namespace Quarezo.Testes
                     Linhas(pasta, "DUPENTRADA.TXT")[1]);
                 Assert.Equal("      |000000458|0      |24/06/2024|0000000100.00|00070541986384|S|" + new string(' ', 50) + "|00|1  |55|1 |5102|Não",
                     Linhas(pasta, "DUPSAIDA.TXT")[1]);
+            }
+        }
+
+        [Fact]
+        public void XmlNFeSemDocumentoDoDestinatarioNaoParaALista()
+        {
+            using (var pasta = new PastaTemporaria())
+            using (new CaixasDeMensagem())
+            {
+                // Venda a comprador estrangeiro (sem CNPJ nem CPF) e nota de outra empresa sem o grupo dest.
+                var estrangeiro = Path.Combine(pasta.Caminho, "estrangeiro-nfe.xml");
+                var semDestinatario = Path.Combine(pasta.Caminho, "sem-dest-nfe.xml");
+                File.WriteAllText(estrangeiro, File.ReadAllText(PastaTemporaria.Dados("integracoes/saida-cpf-nfe.xml")).Replace("<CPF>70541986384</CPF>", "<idEstrangeiro>AB123</idEstrangeiro>"));
+                File.WriteAllText(semDestinatario, Regex.Replace(File.ReadAllText(PastaTemporaria.Dados("integracoes/entrada-nfe.xml")), "<dest>.*?</dest>", "", RegexOptions.Singleline));
+                var clarion = new Clarion();
+                clarion.XmlNFe2TxtIdentificarEmpresa(Empresa);
+                clarion.XmlNFe2TxtAdicionarArquivo(semDestinatario);
+                clarion.XmlNFe2TxtAdicionarArquivo(estrangeiro);
+                clarion.XmlNFe2TxtGerarArquivos();
+
+                Assert.Equal(new[] { "FOR" }, Linhas(pasta, "FORNECEDOR.TXT"));
+                Assert.StartsWith("      |000000458|0      |24/06/2024|0000000100.00|00000000000000|", Linhas(pasta, "DUPSAIDA.TXT")[1]);
             }
         }
 

@@ -102,7 +102,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
                                 duplicataSaida.Destinatario = conteudoDinamico.NFE.INFNFE.DEST.CPF;
                             }
                         }
-                        duplicataSaida.Destinatario = duplicataSaida.Destinatario.Trim().PadLeft(14, '0');
+                        duplicataSaida.Destinatario = (duplicataSaida.Destinatario ?? "").Trim().PadLeft(14, '0');
 
                         duplicataSaida.ExportarCaixa = "S";
                         duplicataSaida.Observacao = "";

@@ -34,7 +34,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
             {
                 sco.CpfCnpj = conteudoDinamico.NFE.INFNFE.DEST.CPF;
             }
-            if(sco.CpfCnpj!="")
+            if(!string.IsNullOrEmpty(sco.CpfCnpj))
             {
                 // Pads to 14 digits, so an 11-digit CPF like 12345678901 becomes 00012345678901.
                 sco.CpfCnpj = sco.CpfCnpj.Trim().PadLeft(14,'0');

@@ -50,7 +50,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
         internal static string Participante(dynamic parte)
         {
             string documento = parte.CNPJ != null ? parte.CNPJ : parte.CPF;
-            return documento.Trim().PadLeft(14, '0');
+            return (documento ?? "").Trim().PadLeft(14, '0');
         }
 
         /// <summary>
