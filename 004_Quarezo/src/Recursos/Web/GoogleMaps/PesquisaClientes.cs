@@ -47,7 +47,7 @@ namespace Quarezo.Recursos.Web.GoogleMaps
                             "<style type='text/css'> \n" +
                             "    body {background-color:white; margin:0px; padding:0px;}\n" +
                             "</style>\n" +
-                            "<script src='http://ajax.googleapis.com/ajax/libs/jquery/1.9.0/jquery.min.js'></script>\n" +
+                            "<script src='https://ajax.googleapis.com/ajax/libs/jquery/1.9.0/jquery.min.js'></script>\n" +
                             "<script src='http://www.vendor.example/js/jquery.percentageloader-0.1.js'></script>\n" +
                             "<script src='https://maps.googleapis.com/maps/api/js?v=3.11&sensor=false' type='text/javascript'></script>\n" +
                             "<script type='text/javascript'>\n" +
