@@ -67,19 +67,19 @@ namespace Quarezo.Testes
             }
         }
 
-        /// <summary>Cada campo, em todas as suas ocorrências e na ordem, igual ao da nota.</summary>
+        /// <summary>Cada campo, pelo nome do leiaute, em todas as suas ocorrências e na ordem, igual ao da nota.</summary>
         private static void ConfereComANota(XDocument gerado)
         {
             var nota = XDocument.Load(Nota);
             foreach (var campo in new[] { "CNPJ", "CPF", "xNome", "xFant", "xLgr", "nro", "xBairro", "cMun", "xMun", "UF", "CEP", "IE", "CRT", "email",
-                "cProd", "xProd", "NCM", "CFOP", "qCom", "vUnCom", "vProd", "vDesc", "orig", "CST", "CSOSN", "pCredSN", "vCredICMSSN", "vBC", "vIPI", "pPIS", "vPIS", "pCOFINS", "vCOFINS",
+                "cProd", "xProd", "NCM", "CFOP", "uCom", "qCom", "vUnCom", "vProd", "vDesc", "orig", "CST", "CSOSN", "pCredSN", "vCredICMSSN", "vBC", "vIPI", "pPIS", "vPIS", "pCOFINS", "vCOFINS",
                 "vNF", "modFrete", "xEnder", "placa", "qVol", "esp", "pesoL", "pesoB", "nFat", "vOrig", "nDup", "vDup", "infCpl", "natOp", "procEmi", "verProc" })
                 Assert.True(Valores(nota, campo) == Valores(gerado, campo), campo + ": " + Valores(gerado, campo));
             Assert.Equal(2, gerado.Descendants().Count(e => e.Name.LocalName == "det"));
         }
 
         private static string Valores(XDocument xml, string campo) =>
-            string.Join("|", xml.Descendants().Where(e => e.Name.LocalName.ToLower() == campo.ToLower() && e.Value != "").Select(e => e.Value.ToLower()));
+            string.Join("|", xml.Descendants().Where(e => e.Name.LocalName == campo && e.Value != "").Select(e => e.Value.ToLower()));
 
         [Fact]
         public void ItensLidosPorBlocoComESemIPIeCsosnDoSimples()

@@ -94,7 +94,7 @@ namespace Quarezo.Recursos.Web.NEe.Rotinas
         {
             string _ChaveAcesso;
             string _arquivoGerado;
-            XmlTextWriter textWritter;
+            XmlTextWriter textWritter = null;
             int qtdcampo;
             string textxxx;
             List<ItemNF> _itenslista;
@@ -419,7 +419,7 @@ namespace Quarezo.Recursos.Web.NEe.Rotinas
                 if (DadosDestinatarioXML.Email != null && DadosDestinatarioXML.Email != "")
                 {
                     // The e-mail address is written in lower case.
-                    textWritter.WriteElementString("eMail", DadosDestinatarioXML.Email.ToLower());
+                    textWritter.WriteElementString("email", DadosDestinatarioXML.Email.ToLower());
                 }
                 textWritter.WriteEndElement();
 
@@ -460,15 +460,15 @@ namespace Quarezo.Recursos.Web.NEe.Rotinas
                     }
                     if (item.Unidade != null && item.Unidade != "")
                     {
-                        textWritter.WriteElementString("uCOM", item.Unidade);
+                        textWritter.WriteElementString("uCom", item.Unidade);
                     }
                     // Decimal values arrive in Brazilian format. Dots, the thousands separators,
                     // are removed first, and then the comma becomes the decimal point. For
                     // example, "1.234,56" becomes "1234.56". Swapping the two Replace calls would
                     // remove the decimal point as well. This conversion is used for every
                     // monetary, rate and quantity field below.
-                    textWritter.WriteElementString("qCOM", item.Quantidade.Replace(".", "").Replace(",", "."));
-                    textWritter.WriteElementString("vUnCOM", item.ValorUnitarioComercial.Replace(".", "").Replace(",", "."));
+                    textWritter.WriteElementString("qCom", item.Quantidade.Replace(".", "").Replace(",", "."));
+                    textWritter.WriteElementString("vUnCom", item.ValorUnitarioComercial.Replace(".", "").Replace(",", "."));
                     textWritter.WriteElementString("vProd", item.Valor.Replace(".", "").Replace(",", "."));
                     if (item.CodigoEANTributavel != null && item.CodigoEANTributavel != "")
                     {
@@ -1400,9 +1400,9 @@ namespace Quarezo.Recursos.Web.NEe.Rotinas
                         }
                         if (item.Vencimento != null && item.Vencimento != "")
                         {
-                            // Hyphens in the due date become slashes, which is the opposite
-                            // direction from the dEmi conversion.
-                            textWritter.WriteElementString("dVenc", item.Vencimento.Replace("-", "/"));
+                            // Slashes in the due date become hyphens, as in the dEmi
+                            // conversion.
+                            textWritter.WriteElementString("dVenc", item.Vencimento.Replace("/", "-"));
                         }
                         if (item.Valor != null && item.Valor != "")
                         {
@@ -1459,6 +1459,13 @@ namespace Quarezo.Recursos.Web.NEe.Rotinas
                                                 + ex.Message + "\n"
                                                 + ex.GetType(), "Arquivo XML - Erro");
                 return "";
+            }
+            finally
+            {
+                if (textWritter != null && textWritter.WriteState != WriteState.Closed)
+                {
+                    textWritter.Close();
+                }
             }
         }
     }
