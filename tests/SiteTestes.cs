@@ -139,6 +139,22 @@ namespace Quarezo.Testes
         }
 
         [Fact]
+        public void SituacaoClienteSemOSiteAvisaEAbreAJanela()
+        {
+            // Nada ouve na porta 1: o webdados.php nao responde.
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");
+            var abriu = false;
+            using (var mensagens = new CaixasDeMensagem(f => abriu = true))
+            {
+                new Clarion().SituacaoCliente("814", Cnpj);
+                // Um aviso quando o construtor poe o ano atual e outro no Load.
+                Assert.Equal(2, mensagens.Textos.Count);
+                Assert.All(mensagens.Textos, texto => Assert.StartsWith("Impossível obter as informações de conexão do Site", texto));
+            }
+            Assert.True(abriu);
+        }
+
+        [Fact]
         public void BackupGravaZipComOBancoEOsArquivosEscolhidos()
         {
             using (var pasta = new PastaTemporaria())

@@ -113,7 +113,15 @@ namespace Quarezo.Recursos.Web.Site
 
         private void MontarTela()
         {
-            PegarInfoSite();
+            try
+            {
+                PegarInfoSite();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Impossível obter as informações de conexão do Site\nErro: " + ex.Message);
+                return;
+            }
 
             string conexaoMySql = "SERVER=" + this._servidor+ "; " + "DATABASE=" +
             this._bancoDados + ";" + "UID=" + this._usuario + "; " + "PASSWORD=" + this._senha + ";";
@@ -449,6 +457,10 @@ namespace Quarezo.Recursos.Web.Site
                 catch (Exception ex)
                 {
                     MessageBox.Show("Erro ao manipular as informações obtidas do servidor MySql do Site da QUAREZO\nErro: " + ex);
+                }
+                finally
+                {
+                    mySqlConexao.Dispose();
                 }
             }
         }
