@@ -210,8 +210,8 @@ namespace Quarezo
                     // still count as a failed reply.
                     System.Net.NetworkInformation.PingReply reply = pingSender.Send(addresses[index], 10);
 
-                    // A failed reply is counted but the count is never checked. Only an exception
-                    // makes the method return false.
+                    // A failed reply is counted. The method returns false when every address
+                    // fails or an exception occurs.
                     if (reply.Status != System.Net.NetworkInformation.IPStatus.Success) out_of_luck++; ;
                 }
 
@@ -221,7 +221,7 @@ namespace Quarezo
                 return false;
             }
 
-            return true;
+            return out_of_luck < addresses.Length;
 
 
         }
