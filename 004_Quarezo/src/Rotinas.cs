@@ -68,7 +68,7 @@ namespace Quarezo
             // Convert.ToDecimal fail.
             if (string.IsNullOrEmpty(texto))
             {
-                texto = new string('0', 1);
+                texto = "0";
             }
 
             // Formats with the current culture's "N" pattern, then removes "." and turns "," into

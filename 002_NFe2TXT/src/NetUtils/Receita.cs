@@ -2686,7 +2686,7 @@ namespace NetUtils
                         inicio = -1;
 
                         // Inicia laço enquanto acha mais marca de inicio da duplicata && ! verifica se marca do inicio de duplicata é maior que o fim
-                        while ((temp = ((string)post.ToUpper()).IndexOf((string)"<TR ", pos)) >= 0 && (inicio == -1 || pos < inicio))
+                        while ((temp = post.ToUpper().IndexOf("<TR ", pos)) >= 0 && (inicio == -1 || pos < inicio))
                         {
                             search = "<TR ";
 

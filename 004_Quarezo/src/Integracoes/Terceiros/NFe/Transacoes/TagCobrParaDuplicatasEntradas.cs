@@ -139,7 +139,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
             // A missing amount becomes "0" instead of null.
             if (texto == null)
             {
-                retorno = new string('0', 1);
+                retorno = "0";
             }
             else
             {

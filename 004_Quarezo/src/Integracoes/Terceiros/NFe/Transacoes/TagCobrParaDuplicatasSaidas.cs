@@ -150,7 +150,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
             string resultado;
             if (texto == null)
             {
-                resultado = new string('0', 1);
+                resultado = "0";
             }
             else
             {

@@ -55,7 +55,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
 
             if (texto == null)
             {
-                valor = new string('0', 1);
+                valor = "0";
             }
             else
             {

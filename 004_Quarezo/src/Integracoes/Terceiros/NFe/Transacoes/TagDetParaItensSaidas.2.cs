@@ -8,7 +8,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
         /// Null becomes "0"; a non-null value must be a string or the cast throws at runtime.
         /// </summary>
         internal static string TocarPontoDecimalParaVirgula(dynamic texto) =>
-            (texto == null ? new string('0', 1) : (string)texto).Replace('.', ',');
+            (texto == null ? "0" : (string)texto).Replace('.', ',');
 
     }
 }

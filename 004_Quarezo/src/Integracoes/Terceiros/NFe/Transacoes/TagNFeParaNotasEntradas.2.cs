@@ -16,7 +16,7 @@ namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
         private static string TocarPontoDecimalParaVirgula(dynamic texto)
         {
             // A non-string dynamic value makes the cast fail at runtime.
-            return (texto == null ? "0".PadLeft(1) : (string)texto).Replace('.', ',');
+            return (texto == null ? "0" : (string)texto).Replace('.', ',');
         }
     }
 
