@@ -1,6 +1,0 @@
-namespace Quarezo.Integracoes.Terceiros.NFe.Transacoes
-{
-    public static partial class TagEmiParaFornecedores
-    {
-    }
-}
