@@ -96,7 +96,6 @@ namespace Quarezo.Recursos.Web.NEe.Rotinas
             string _arquivoGerado;
             XmlTextWriter textWritter = null;
             int qtdcampo;
-            string textxxx;
             List<ItemNF> _itenslista;
             string csosn;
             List<Duplicata> _duplicataLista;
@@ -260,20 +259,19 @@ namespace Quarezo.Recursos.Web.NEe.Rotinas
                 // test.
                 foreach (string item in DadosEmitenteXML.Endereco.Split(new Char[] { ',' }))
                 {
-                    textxxx = item;
-                    if (textxxx.Trim() != null && textxxx.Trim() != "")
+                    if (item.Trim() != null && item.Trim() != "")
                     {
                         qtdcampo++;
                         switch (qtdcampo)
                         {
                             case 1:
-                                textWritter.WriteElementString("xLgr", textxxx);
+                                textWritter.WriteElementString("xLgr", item);
                                 break;
                             case 2:
-                                textWritter.WriteElementString("nro", textxxx.Replace(" ", ""));
+                                textWritter.WriteElementString("nro", item.Replace(" ", ""));
                                 break;
                             case 3:
-                                textWritter.WriteElementString("xCpl", textxxx);
+                                textWritter.WriteElementString("xCpl", item);
                                 break;
                         }
                     }
@@ -358,20 +356,19 @@ namespace Quarezo.Recursos.Web.NEe.Rotinas
                 // three non-blank pieces as the issuer address.
                 foreach (string item in DadosDestinatarioXML.Endereco.Split(new Char[] { ',' }))
                 {
-                    textxxx = item;
-                    if (textxxx.Trim() != "" && textxxx.Trim() != null)
+                    if (item.Trim() != "" && item.Trim() != null)
                     {
                         qtdcampo++;
                         switch (qtdcampo)
                         {
                             case 1:
-                                textWritter.WriteElementString("xLgr", textxxx);
+                                textWritter.WriteElementString("xLgr", item);
                                 break;
                             case 2:
-                                textWritter.WriteElementString("nro", textxxx.Replace(" ", ""));
+                                textWritter.WriteElementString("nro", item.Replace(" ", ""));
                                 break;
                             case 3:
-                                textWritter.WriteElementString("xCpl", textxxx);
+                                textWritter.WriteElementString("xCpl", item);
                                 break;
                         }
                     }
