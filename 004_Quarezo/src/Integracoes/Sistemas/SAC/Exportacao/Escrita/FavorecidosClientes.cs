@@ -58,8 +58,6 @@ namespace Quarezo.Integracoes.Sistemas.SAC.Exportacao.Escrita
             // Errors are only shown to the user. The client is then not added.
             try
             {
-                System.Diagnostics.Debug.WriteLine(nome);
-
                 // Fields are copied unchanged. Formatting to fixed widths happens when the file is
                 // generated.
                 Cliente c = new Cliente();
