@@ -79,6 +79,32 @@ namespace Quarezo.Testes
         }
 
         [Fact]
+        public void SpedCupomDeOutroEcfComOMesmoNumeroENota08ComSt()
+        {
+            using (var pasta = new PastaTemporaria())
+            using (var mensagens = new CaixasDeMensagem())
+            {
+                // O cupom 000050 tambem num segundo ECF, de outro participante, e uma nota 08 sem bases com ST 5.
+                var sped = File.ReadAllText(PastaTemporaria.Dados("integracoes/sped.txt"), System.Text.Encoding.Default)
+                    .Replace("|C400|", "|C100|1|0|C001|55|08|1|458||17052024|17052024|0,00|0|0,00|0,00|0,00|0|0,00|0,00|0,00|0,00|0,00|0,00|0,00|0,00|0,00|0,00|0,00|0,00|\n"
+                        + "|C190|090|6102|0,00|0,00|0,00|0,00|50,00|5,00|0,00|0,00||\n|C400|")
+                    .Replace("|C990|", "|C400|2D|ECF-IF|XY9876543210|002|\n|C405|20052024|1|7|1234|5000,00|80,00|\n"
+                        + "|C460|2D|00|000050|20052024|80,00|0,00|0,00|12345678909|JOSE DA SILVA|\n|C470|00PRODUTOA000001|1,000|0|UN|80,00|000|5102|18,00|0,00|0,00|\n|C990|");
+                File.WriteAllText("sped.txt", sped, System.Text.Encoding.Default);
+
+                Assert.True(new Clarion().SpedGerarArquivosQuarezo(Path.Combine(pasta.Caminho, "sped.txt"), Empresa));
+
+                var saidas = Linhas(pasta, "SAIDA.TXT");
+                Assert.Contains(saidas, l => l.Contains("|000000458|0       |      |000123|N|RJ|NFE |1   |17/05/2024|00000000005.00|"));
+                Assert.Contains(saidas, l => l.Contains("|000000050|0       |      |000705|N|SP|CUP |1   |20/05/2024|00000000100.00|"));
+                var cupom = saidas.Single(l => l.Contains("|000000050|0       |      |000123|"));
+                Assert.Contains("|20/05/2024|00000000080.00|      |05.10.2|00000000080.00|00000000000.00|00000000000.00|00000000000.00|00000000000.00|00000000080.00|", cupom);
+                Assert.Equal("0000000080.00", cupom.Split('|')[106]);
+                Assert.Equal(3, saidas.Count(l => l.Contains("|000000050|")));
+            }
+        }
+
+        [Fact]
         public void SpedDeOutraEmpresaAvisaEApagaOsArquivos()
         {
             using (var pasta = new PastaTemporaria())

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Quarezo.Testes
@@ -74,6 +75,24 @@ namespace Quarezo.Testes
 
                 Assert.DoesNotContain("[ERRO]", pasta.Executar("NFe2TXT.exe", "1 000123 xml"));
                 ConferirNotaDoisCfops(pasta);
+            }
+        }
+
+        [Fact]
+        public void StDoSegundoCfopFicaNoSeuDesdobramento()
+        {
+            using (var pasta = new PastaTemporaria())
+            {
+                PrepararPastaXml(pasta, ChaveDoisCfops + "-nfe.xml", "portalnfe/" + ChaveDoisCfops + "-nfe.xml");
+                var xml = Path.Combine(pasta.Caminho, "xml", ChaveDoisCfops + "-nfe.xml");
+                File.WriteAllText(xml, Regex.Replace(File.ReadAllText(xml), "<ICMS60>.*?</ICMS60>", "<ICMS10><orig>0</orig><CST>10</CST><modBC>3</modBC><vBC>50.00</vBC>"
+                    + "<pICMS>18.00</pICMS><vICMS>9.00</vICMS><modBCST>4</modBCST><vBCST>60.00</vBCST><pICMSST>18.00</pICMSST><vICMSST>1.80</vICMSST></ICMS10>"));
+                File.WriteAllText(Path.Combine(pasta.Caminho, @"C:\QUAREZO\OUTROS\NFE-CONTROLE.TXT"), "");
+
+                Assert.DoesNotContain("[ERRO]", pasta.Executar("NFe2TXT.exe", "1 000123 xml"));
+                var segundo = pasta.Ler(@"C:\QUAREZO\Outros\saida.txt").Split('\n').Where(l => l.Contains("|000000077|")).ElementAt(1).Split('|');
+                Assert.Equal("00000000051,80", segundo[11]);
+                Assert.Equal("00000000001,80", segundo[17]);
             }
         }
 

@@ -25,6 +25,9 @@ namespace Quarezo.Testes
                 Assert.StartsWith("1J|MATRIZ    |01/02/2003|EMITENTE EXEMPLO LTDA", linha);
                 Assert.Contains("|RUA A" + new string(' ', 35) + "|10 ", linha);
                 Assert.Contains("|SAO PAULO" + new string(' ', 41) + "|SP|ATIVA", linha);
+
+                // A filial tambem devolve o comprovante.
+                Assert.StartsWith("1J|FILIAL    |05/03/2012|EMITENTE EXEMPLO LTDA", Baixar(d => d.DownloadFav("12345678000276")));
             }
         }
 

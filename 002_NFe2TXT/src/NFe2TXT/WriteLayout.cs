@@ -561,23 +561,15 @@ namespace NFe2TXT
                             // The result of this lookup is discarded, so it has no effect on the
                             // output.
                             desdobramento.ICMS.FindIndex(i => i.reducao == desdobramento.ICMSST.reducao && i.aliq == desdobramento.ICMSST.aliq);
-                            if (desdobramento.desdobramento == 0)
-                            {
-                                valorst = desdobramento.ICMSST.vlr;
-                                valorbcicmsst = desdobramento.ICMSST.bc;
-                                aliqICMSST = desdobramento.ICMSST.aliq;
-                                // The ST value goes into the free-text field, for example 1234.5
-                                // gives "ST IF=1234.5". The #####.## format drops trailing zeros.
-                                if(valorst > 0)
-                                    informacoescomplementares = "ST IF=" + string.Format("{0:#####.##}", valorst);
-                            }
-                            else
-                            {
-                                valorst = 0;
-                                valorbcicmsst = 0;
-                                aliqICMSST = 0;
-                                informacoescomplementares = "";
-                            }
+                            // Each split writes the ST it gathered by CFOP.
+                            valorst = desdobramento.ICMSST.vlr;
+                            valorbcicmsst = desdobramento.ICMSST.bc;
+                            aliqICMSST = desdobramento.ICMSST.aliq;
+                            // The ST value goes into the free-text field, for example 1234.5
+                            // gives "ST IF=1234.5". The #####.## format drops trailing zeros.
+                            informacoescomplementares = "";
+                            if(valorst > 0)
+                                informacoescomplementares = "ST IF=" + string.Format("{0:#####.##}", valorst);
                         }
                         else
                         {

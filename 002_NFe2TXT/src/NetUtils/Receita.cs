@@ -76,9 +76,9 @@ namespace NetUtils
         /// <returns></returns>
         public static string GetCNPJ(string cnpj, string letra)
         {
-            // The result is empty unless the page contains "MATRIZ" after its first character.
+            // The result is empty unless the page contains "MATRIZ" or "FILIAL" after its first character.
             string retorno = "";
-            if (letra.IndexOf("MATRIZ") > 0)
+            if (letra.IndexOf("MATRIZ") > 0 || letra.IndexOf("FILIAL") > 0)
             {
                 string matriz_filial = "";
                 string data_abertura = "";

@@ -154,6 +154,7 @@ namespace Quarezo.Integracoes.Sistemas.EscritaFiscal.Estrutura
                             ba.ValorIsentas +=
                                 baseCalculoICMS.ValorIsentas;
                             ba.ValorOutras += baseCalculoICMS.ValorOutras;
+                            ba.ValorDescontos += baseCalculoICMS.ValorDescontos;
                         }
                         else
                         { //adiciona o novo tipo

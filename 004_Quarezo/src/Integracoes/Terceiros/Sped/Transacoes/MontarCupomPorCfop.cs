@@ -12,11 +12,10 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
         {
             foreach (Vs106.RegistroC460 registrosC460 in RegistrosC460.Registros)
             {
-                // Every C470 item whose NUM_DOC equals this C460's, grouped by CFOP in ascending
-                // order. Items are matched on document number only, so two receipts sharing a
-                // number would mix their items.
+                // Every C470 item whose NUM_DOC and ECF serial equal this C460's, grouped by CFOP
+                // in ascending order.
                 var registrosC470Agrupados = ((from s in RegistrosC470.Registros
-                                               where s.NUM_DOC == registrosC460.NUM_DOC
+                                               where s.NUM_DOC == registrosC460.NUM_DOC && s.NRSERIEECF == registrosC460.NRSERIEECF
                                                group s by new { s.CFOP } into grupo
                                                orderby grupo.Key.CFOP
                                                select grupo).ToList());

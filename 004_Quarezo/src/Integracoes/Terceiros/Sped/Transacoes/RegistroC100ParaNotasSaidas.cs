@@ -129,7 +129,7 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
                     {
                         vlBASECALCULO = Convert.ToDecimal(ns.BaseCalculoICMS) + Convert.ToDecimal(ns.BaseCalculoICMS2) + Convert.ToDecimal(ns.BaseCalculoICMS3) + Convert.ToDecimal(ns.BaseCalculoICMS4) + Convert.ToDecimal(ns.BaseCalculoICMS5) +
                                         Convert.ToDecimal(ns.ValorIsentasICMS) + Convert.ToDecimal(ns.ValorIsentasICMS2) + Convert.ToDecimal(ns.ValorIsentasICMS3) + Convert.ToDecimal(ns.ValorIsentasICMS4) + Convert.ToDecimal(ns.ValorIsentasICMS5) +
-                                        Convert.ToDecimal(ns.ValorOutrasICMS) + Convert.ToDecimal(ns.ValorOutrasICMS2) + Convert.ToDecimal(ns.ValorOutrasICMS3) + Convert.ToDecimal(ns.ValorOutrasICMS4) + Convert.ToDecimal(ns.ValorOutrasICMS5) + basecalculo.ValorICMSST + basecalculo.ValorIPI;
+                                        Convert.ToDecimal(ns.ValorOutrasICMS) + Convert.ToDecimal(ns.ValorOutrasICMS2) + Convert.ToDecimal(ns.ValorOutrasICMS3) + Convert.ToDecimal(ns.ValorOutrasICMS4) + Convert.ToDecimal(ns.ValorOutrasICMS5);
 
                     }
                     else

@@ -266,8 +266,8 @@ namespace Quarezo.Integracoes.Terceiros.Sped.Transacoes
 
                 notaSaida.CIF_FOB = "";
                 decimal vlTotalItens = 0;
-                // Items are matched on document number alone, not on participant.
-                foreach (RegistroC470 itens in RegistrosC470.Registros.Where(s => s.NUM_DOC == registroC460.NUM_DOC))
+                // Items are matched on document number and ECF serial, not on participant.
+                foreach (RegistroC470 itens in RegistrosC470.Registros.Where(s => s.NUM_DOC == registroC460.NUM_DOC && s.NRSERIEECF == registroC460.NRSERIEECF))
                 {
                     vlTotalItens += Convert.ToDecimal(itens.VL_ITEM);
                 }
